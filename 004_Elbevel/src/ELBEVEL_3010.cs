@@ -222,7 +222,7 @@ namespace Elbevel
     {
       try
       {
-        RowMove (dgvTeam, MoveRow.Up);
+        RowMove (dgvTeam, MoveRow.UP);
 
       }
       catch (Exception ex)
@@ -236,7 +236,7 @@ namespace Elbevel
     {
       try
       {
-        RowMove(dgvTeam ,MoveRow.Down);
+        RowMove(dgvTeam ,MoveRow.DOWN);
       }
       catch (Exception ex)
       {
@@ -476,7 +476,7 @@ namespace Elbevel
             foreach (DataRow drC in drComp.Rows)
             {
               drC["B_NAME"] = dr["NAME"].ToString();
-              pdbTCompe.Regist(drC, DbAccessMode.CompeUpd);
+              pdbTCompe.Regist(drC, DbAccessMode.Modified);
             }
           }
 

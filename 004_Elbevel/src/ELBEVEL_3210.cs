@@ -725,7 +725,7 @@ namespace Elbevel
                     DataGridView dt = (DataGridView)this.tcSheet.TabPages[iSheetNo].Controls[GetSheetName(sheetName)];
                     dt.AutoGenerateColumns = true;
                     //--- 表示のシート名の結合情報取得 ---
-                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.GameMst);
+                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.GAME);
                     if (dtTReration.Rows.Count != 0)
                     {
                         // Looks for the mapping row whose FieldName is the unique key GAME_NAME.
@@ -866,7 +866,7 @@ namespace Elbevel
                     //--- データグリッドビューの取得 ---
                     DataGridView dt = (DataGridView)this.tcSheet.TabPages[iSheetNo].Controls[GetSheetName(sheetName)];
                     //--- 表示のシート名の結合情報取得 ---
-                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.BilongMst);
+                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.BILONG);
                     if (dtTReration.Rows.Count != 0)
                     {
                         int MyCnt = -1;
@@ -989,7 +989,7 @@ namespace Elbevel
                     //--- データグリッドビューの取得 ---
                     DataGridView dt = (DataGridView)this.tcSheet.TabPages[iSheetNo].Controls[GetSheetName(sheetName)];
                     //--- 表示のシート名の結合情報取得 ---
-                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.MemberMst);
+                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.MEMBER);
                     if (dtTReration.Rows.Count != 0)
                     {
                         // Both the team NAME and the player NAME must be mapped on this sheet,
@@ -1068,7 +1068,7 @@ namespace Elbevel
                                                     drMMember[dtTReration.Rows[iTableDtNo]["FieldName"].ToString()] = dt.Rows[iRowNo].Cells[dtTReration.Rows[iTableDtNo]["NAME"].ToString()].Value.ToString();
                                                 }
                                             }
-                                            pdbMMember.Regist(drMMember, DbAccessMode.UPDATE);
+                                            pdbMMember.Regist(drMMember, DbAccessMode.Modified);
                                             UpdataFlg = true;
                                             //--- 一致したらループ終了 ---
                                             break;
@@ -1096,7 +1096,7 @@ namespace Elbevel
                                         dtMMember.Rows.Add(MyDrMMember);
                                         // Each new player is inserted as soon as it is built. A
                                         // cancel therefore keeps players already written.
-                                        pdbMMember.Regist(MyDrMMember, DbAccessMode.INSERT);
+                                        pdbMMember.Regist(MyDrMMember, DbAccessMode.Added);
                                     }
                                 }
                             }
@@ -1150,7 +1150,7 @@ namespace Elbevel
                     //--- データグリッドビューの取得 ---
                     DataGridView dt = (DataGridView)this.tcSheet.TabPages[iSheetNo].Controls[GetSheetName(sheetName)];
                     //--- 表示のシート名の結合情報取得 ---
-                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.GameMember);
+                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.GAME_MEMBER);
                     if (dtTReration.Rows.Count != 0)
                     {
                         int MyCnt = 0;
@@ -1238,7 +1238,7 @@ namespace Elbevel
                                                     dtTCompe.Rows[iTCompeNo]["BIRTH_AGE"] = dt.Rows[iRowNo].Cells[BirthAgeName].Value.ToString();
                                                 }
                                                 //--- テーブルカラム分の更新 ---
-                                                pdbTCompe.Regist(dtTCompe.Rows[iTCompeNo], DbAccessMode.UPDATE);
+                                                pdbTCompe.Regist(dtTCompe.Rows[iTCompeNo], DbAccessMode.Modified);
                                             }
                                             //--- 一致したらループ終了 ---
                                             break;
@@ -1263,7 +1263,7 @@ namespace Elbevel
                                         // seeded from this tournament's maximum T_NO.
                                         MyDrTCompe["T_NO"] = this.MaxCode.ToString().PadLeft(8, '0');
                                         dtTCompe.Rows.Add(MyDrTCompe);
-                                        pdbTCompe.Regist(MyDrTCompe, DbAccessMode.INSERT);
+                                        pdbTCompe.Regist(MyDrTCompe, DbAccessMode.Added);
                                     }
                                 }
                             }

@@ -270,7 +270,7 @@ namespace Elbevel
                     // Each row is passed with DELETE mode before the whole table is registered
                     // below; this order is kept so the W data is handled before the T data is
                     // written.
-                    pdbWReration.Regist(dr, DbAccessMode.DELETE);
+                    pdbWReration.Regist(dr, DbAccessMode.Deleted);
                 }
 
                 //-T読込項目情報登録

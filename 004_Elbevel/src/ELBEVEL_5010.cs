@@ -414,7 +414,7 @@ namespace Elbevel
                                     r["INDEX_NO"] = idx + 1;
                                     r["SEQ_NO"] = iSeedList[idx++];
 
-                                    pdbTCompe.Regist(r, DataAccess.DbAccessMode.Update);
+                                    pdbTCompe.Regist(r, DataAccess.DbAccessMode.Modified);
                                 }
                             }
                         }
@@ -470,7 +470,7 @@ namespace Elbevel
                                     // トーナメント番号
                                     ret[i]["SEQ_NO"] = i + 1;
 
-                                    pdbTCompe.Regist(ret[i], DataAccess.DbAccessMode.Update);
+                                    pdbTCompe.Regist(ret[i], DataAccess.DbAccessMode.Modified);
                                 }
                             }
                         }
@@ -586,7 +586,7 @@ namespace Elbevel
                                     // 更新処理
                                     if (ret[i]["SEQ_NO", DataRowVersion.Original].ToString() != ret[i]["SEQ_NO"].ToString())
                                     {
-                                        pdbTCompe.Regist(ret[i], DataAccess.DbAccessMode.Update);
+                                        pdbTCompe.Regist(ret[i], DataAccess.DbAccessMode.Modified);
                                     }
                                 }
 

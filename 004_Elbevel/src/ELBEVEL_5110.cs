@@ -568,7 +568,7 @@ namespace Elbevel
                     // SortNo was already empty and stayed empty are not touched.
                     if (drTarget.RowState == DataRowState.Modified)
                     {
-                        pdbMListOut.Regist(drTarget, DataAccess.DbAccessMode.Update);   //更新
+                        pdbMListOut.Regist(drTarget, DataAccess.DbAccessMode.Modified);   //更新
                     }
                 }
 

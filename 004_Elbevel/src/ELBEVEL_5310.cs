@@ -8,6 +8,7 @@ namespace Elbevel
     using ElbevelBaseForm;
     using DataAccess;
     using System.Drawing.Text;
+    using Excel = Microsoft.Office.Interop.Excel;
 
     public partial class ELBEVEL_5310 : ElbevelBaseForm.BaseForm
     {
@@ -322,7 +323,7 @@ namespace Elbevel
                     {
                         // Only rows whose SortNo actually changed are marked Modified, so other
                         // rows are not updated.
-                        this.pdbMListOut.Regist(dr, DbAccessMode.Update);
+                        this.pdbMListOut.Regist(dr, DbAccessMode.Modified);
                     }
                 }
 
