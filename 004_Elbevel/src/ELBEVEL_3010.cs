@@ -147,7 +147,8 @@ namespace Elbevel
                   pdbMBilong.RegistMemberDel(drw[0]);
                 }
 
-                dgvTeam.Rows.RemoveAt(inLoop);
+                // Deleted through the bound row: Mono's grid does not pass RemoveAt on to its table.
+                ((DataRowView)dgvTeam.Rows[inLoop].DataBoundItem).Delete();
                 //順番を振り直す
                 ReNumber(dgvTeam);
 
@@ -252,7 +253,7 @@ namespace Elbevel
       {
         if (this.dgvTeam.NewRowIndex > 0)
         {
-          if (string.IsNullOrEmpty(dgvTeam.Rows[this.dgvTeam.NewRowIndex - 1].Cells["col_Code"].Value.ToString()) == true)
+          if (string.IsNullOrEmpty(Convert.ToString(dgvTeam.Rows[this.dgvTeam.NewRowIndex - 1].Cells["col_Code"].Value)) == true)
           {
             this.MaxCode++;
             // New rows get the next code after MaxCode, zero-padded to 8 digits to match the
@@ -352,7 +353,7 @@ namespace Elbevel
         dgvTeam.AutoGenerateColumns = false;
 
         dgvTeam.Columns["col_Code"].DataPropertyName = "B_CODE";
-        dgvTeam.Columns["col_Order"].DataPropertyName = "B_ORDER";
+        dgvTeam.Columns["col_ORDER"].DataPropertyName = "B_ORDER";
         dgvTeam.Columns["col_Name"].DataPropertyName = "NAME";
         dgvTeam.Columns["col_Kana"].DataPropertyName = "KANA";
         dgvTeam.Columns["col_FullName"].DataPropertyName = "FULLNAME";

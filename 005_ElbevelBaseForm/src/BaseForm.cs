@@ -558,6 +558,8 @@ namespace ElbevelBaseForm
             {
                 for (int i = dgv.RowCount - 1; i >= 0; i--)
                 {
+                    // The new-row line holds no data yet; under Mono writing to it fails.
+                    if (dgv.Rows[i].IsNewRow) continue;
                     dgv.Rows[i].Cells["col_ORDER"].Value = i + 1;
                 }
             }

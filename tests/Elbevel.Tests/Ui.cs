@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Elbevel.Tests
+{
+    /// <summary>
+    /// Drives a screen as a user would: its handlers by name, its private fields, and the message
+    /// boxes it shows, each answered with the given button while its text is kept.
+    /// </summary>
+    public sealed class Ui : IDisposable
+    {
+        public readonly List<string> Messages = new List<string>();
+        public DialogResult Answer = DialogResult.OK;
+        private readonly Timer timer = new Timer { Interval = 30 };
+
+        public Ui()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name != "MessageBoxForm") continue;
+                    Messages.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
+                    f.DialogResult = Answer;
+                }
+            };
+            timer.Start();
+        }
+
+        public static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        public static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, args);
+        }
+
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>
+        /// Takes away the grid's new-row line, whose blank row Mono's grid adds to the bound table
+        /// (AddNew) whenever the line becomes current; rows are then added to the table itself.
+        /// </summary>
+        public static void NoNewRowLine(DataGridView dgv)
+        {
+            ((CurrencyManager)dgv.BindingContext[dgv.DataSource, dgv.DataMember]).CancelCurrentEdit();
+            dgv.AllowUserToAddRows = false;
+        }
+
+        public bool Saw(string text)
+        {
+            return Messages.Any(m => m.Contains(text));
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}
