@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DataAccess;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Utility;
+using Xunit;
+
+namespace Elbevel.Tests
+{
+    public class TournamentTests
+    {
+        private const string Compe = "00000001";
+
+        private static DbCommon TwoGames()
+        {
+            DbCommon db = TestDb.Fresh();
+            Entrants.AddGame(db, Compe, "1", "少年");
+            Entrants.AddGame(db, Compe, "2", "一般");
+            Entrants.Add(db, Compe, "少年", 5);
+            Entrants.Add(db, Compe, "一般", 40, 1, 2);   // the first two entrants are seeds 1 and 2; 40 entrants take 32 slots, two pages of 16
+            return db;
+        }
+
+        private static ELBEVEL_5010 Open(bool excel)
+        {
+            ELBEVEL_5010 f = new ELBEVEL_5010 { CompeCode = Compe, CompeName = "春季大会", ExcelOutStatus = excel };
+            f.Show();
+            return f;
+        }
+
+        private static void SelectAll(ELBEVEL_5010 f)
+        {
+            Ui.Click(f, "btnAllSelectSet_Click");
+        }
+
+        /// <summary>Runs the screen's Excel output and reads back the workbook it writes.</summary>
+        private static Ui current;
+        private static HSSFWorkbook Output(ELBEVEL_5010 f)
+        {
+            TextWriter old = Console.Out;
+            StringWriter captured = new StringWriter();
+            Console.SetOut(captured);
+            try { Ui.Click(f, "tsSave_Click"); }
+            finally { Console.SetOut(old); }
+            string path = captured.ToString().Split('\n').Select(l => l.Trim()).LastOrDefault(l => l.EndsWith(".xls"));
+            if (path == null) throw new Exception("no workbook: " + captured + string.Join("/", ((Ui)null ?? current).Messages));
+            using (FileStream fs = File.OpenRead(path)) return new HSSFWorkbook(fs);
+        }
+
+        private static List<string> Texts(ISheet sheet)
+        {
+            List<string> texts = new List<string>();
+            for (int r = 0; r <= sheet.LastRowNum; r++)
+            {
+                IRow row = sheet.GetRow(r);
+                if (row == null) continue;
+                foreach (ICell c in row.Cells)
+                    texts.Add(c.CellType == CellType.Numeric ? c.NumericCellValue.ToString() : c.ToString());
+            }
+            return texts;
+        }
+
+        private static bool HasLines(ISheet sheet)
+        {
+            for (int r = 0; r <= sheet.LastRowNum; r++)
+            {
+                IRow row = sheet.GetRow(r);
+                if (row != null && row.Cells.Any(c => c.CellStyle.BorderTop != NPOI.SS.UserModel.BorderStyle.None || c.CellStyle.BorderLeft != NPOI.SS.UserModel.BorderStyle.None))
+                    return true;
+            }
+            return false;
+        }
+
+        [Fact]
+        public void ReSortGivesDistinctNumbersWithSeedsWhereTheSeedTablePutsThem()
+        {
+            DbCommon db = TwoGames();
+            using (Ui ui = new Ui())
+            {
+                ELBEVEL_5010 f = Open(false);
+                SelectAll(f);
+                Ui.Click(f, "btnReSort_Click");
+                f.Close();
+            }
+            TCompe tc = new TCompe(db);
+            foreach (var game in new[] { new { Name = "少年", Count = 5 }, new { Name = "一般", Count = 40 } })
+            {
+                DataTable dt = tc.GetSpecificData(Compe, game.Name, "ALL", "ALL");
+                List<int> seq = dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SEQ_NO"])).ToList();
+                Assert.Equal(Enumerable.Range(1, game.Count), seq.OrderBy(x => x));
+            }
+            int[] table = CommFunc.GetSeedTable(CommFunc.YamaSet(40));
+            DataTable big = tc.GetSpecificData(Compe, "一般", "ALL", "ALL");
+            Assert.Equal(table[0], Convert.ToInt32(big.Select("SEED = 1")[0]["SEQ_NO"]));
+            Assert.Equal(table[1], Convert.ToInt32(big.Select("SEED = 2")[0]["SEQ_NO"]));
+        }
+
+        [Theory]
+        [InlineData("rbtnProtlate")]
+        [InlineData("rbtnProtlateMirror")]
+        [InlineData("rbtnProtlateMirrorNo")]
+        [InlineData("rbtnLandscape")]
+        public void ExcelOutputWritesEveryEntrantAndTheBracketLines(string pattern)
+        {
+            DbCommon db = TwoGames();
+            using (Ui ui = new Ui())
+            {
+                current = ui;
+                ELBEVEL_5010 f = Open(true);
+                Ui.Get<RadioButton>(f, pattern).Checked = true;
+                SelectAll(f);
+                HSSFWorkbook wb = Output(f);
+                f.Close();
+
+                List<ISheet> pages = Enumerable.Range(0, wb.NumberOfSheets).Where(i => !wb.IsSheetHidden(i)).Select(i => wb.GetSheetAt(i)).ToList();
+                Assert.Equal(new[] { "少年", "一般（Ａ）", "一般（Ｂ）" }, pages.Select(p => p.SheetName));
+                Assert.Equal(3, Enumerable.Range(0, wb.NumberOfSheets).Count(i => wb.IsSheetHidden(i)));
+                TCompe tc = new TCompe(db);
+                foreach (string game in new[] { "少年", "一般" })
+                {
+                    List<string> texts = pages.Where(p => p.SheetName.StartsWith(game)).SelectMany(Texts).ToList();
+                    foreach (DataRow r in tc.GetSpecificData(Compe, game, "ALL", "ALL").Rows)
+                    {
+                        Assert.Contains(r["M_NAME"].ToString(), texts);
+                        Assert.Contains("(" + r["B_NAME"] + ")", texts);
+                        Assert.Contains(r["SEQ_NO"].ToString(), texts);
+                    }
+                }
+                Assert.All(pages, p => Assert.True(HasLines(p)));
+                Assert.Equal(pattern == "rbtnLandscape", pages[0].PrintSetup.Landscape);
+            }
+        }
+
+        [Fact]
+        public void OutputAndReSortNeedAGameAndOutputNeedsTheLicence()
+        {
+            TwoGames();
+            using (Ui ui = new Ui())
+            {
+                ELBEVEL_5010 f = Open(true);
+                Ui.Click(f, "tsSave_Click");
+                Assert.True(ui.Saw("出力する試合を選択してください。"));
+                ui.Messages.Clear();
+                Ui.Click(f, "btnReSort_Click");
+                Assert.True(ui.Saw("出力する試合を選択してください。"));
+                f.Close();
+
+                f = Open(false);
+                SelectAll(f);
+                Ui.Click(f, "tsSave_Click");
+                Assert.True(ui.Saw("Ｅｘｃｅｌに出力できません。"));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void EntrantsScreenMovesAnEntrantUpAndSavesTheOrder()
+        {
+            DbCommon db = TwoGames();
+            using (Ui ui = new Ui())
+            {
+                ELBEVEL_5010 f = Open(false);
+                SelectAll(f);
+                Ui.Click(f, "btnReSort_Click");
+                f.Close();
+
+                ELBEVEL_2220 d = new ELBEVEL_2220 { GameName = "少年" };
+                d.SetCompeData(f);
+                d.Show();
+                Assert.Contains("少年", d.Text);
+                DataGridView dgv = Ui.Get<DataGridView>(d, "dgvMember");
+                string second = dgv["col_Name", 1].Value.ToString();
+                dgv.CurrentCell = dgv["col_Name", 1];
+                Ui.Click(d, "tsUp_Click");
+                Ui.Click(d, "tsSave_Click");
+                d.Close();
+
+                d = new ELBEVEL_2220 { GameName = "少年" };
+                d.SetCompeData(f);
+                d.Show();
+                dgv = Ui.Get<DataGridView>(d, "dgvMember");
+                Assert.Equal(second, dgv["col_Name", 0].Value);
+                d.Close();
+            }
+        }
+    }
+}
