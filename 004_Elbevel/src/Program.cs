@@ -1,7 +1,8 @@
 using System;
 using System.Windows.Forms;
+using Utility;
 
-namespace ElbevelBaseForm
+namespace Elbevel
 {
     static class Program
     {
@@ -11,10 +12,15 @@ namespace ElbevelBaseForm
         [STAThread]
         static void Main()
         {
+            // 既に起動していれば、そちらを前面に出して終了する
+            if (CommFunc.ShowPrevProcess())
+            {
+                return;
+            }
             Application.EnableVisualStyles();
             // This must run before any window is created, or it throws.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new ElbevelBaseForm.BaseForm());
+            Application.Run(new ELBEVEL_1010());
         }
     }
 }

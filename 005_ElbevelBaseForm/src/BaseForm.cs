@@ -192,9 +192,11 @@ namespace ElbevelBaseForm
             this.ClientSize = new System.Drawing.Size(1016, 734);
             this.Controls.Add(this.POSstatusStrip);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.Name = "BaseForm";
             this.Text = "トーナメント表お助け隊";
             this.Load += new System.EventHandler(this.BaseForm_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BaseForm_KeyDown);
             this.POSstatusStrip.ResumeLayout(false);
             this.POSstatusStrip.PerformLayout();
             this.ResumeLayout(false);

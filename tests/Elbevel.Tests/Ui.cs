@@ -13,8 +13,11 @@ namespace Elbevel.Tests
     public sealed class Ui : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
+        /// <summary>The titles of the screens opened modally, each closed once seen.</summary>
+        public readonly List<string> Screens = new List<string>();
         public DialogResult Answer = DialogResult.OK;
         private readonly Timer timer = new Timer { Interval = 30 };
+        private readonly HashSet<Form> seen = new HashSet<Form>();
 
         public Ui()
         {
@@ -22,6 +25,12 @@ namespace Elbevel.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
+                    if (f.Modal && f.GetType().Name.StartsWith("ELBEVEL_"))
+                    {
+                        if (seen.Add(f)) Screens.Add(f.Text);
+                        f.Close();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm") continue;
                     Messages.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                         .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
@@ -39,8 +48,12 @@ namespace Elbevel.Tests
 
         public static object Call(object form, string method, params object[] args)
         {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(form, args);
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(form, args);
+            }
+            throw new MissingMethodException(form.GetType().Name, method);
         }
 
         public static T Get<T>(object form, string field)
