@@ -28,16 +28,20 @@ namespace DataAccess
         protected virtual int Delete(DbTransaction trns) { return 0; }
 
         /// <summary>
-        /// テーブルの変更行（追加・修正・削除）を登録する
+        /// 表の内容をテーブルの内容で置き換える（全件削除の後、削除行以外を追加）
         /// </summary>
         public int Regist(DataTable dtRegist)
         {
             return Execute(delegate(DbTransaction trns)
             {
+                Delete(trns);
                 int ret = 0;
                 foreach (DataRow dr in dtRegist.Rows)
                 {
-                    ret += Execute(dr, dr.RowState, trns);
+                    if (dr.RowState != DataRowState.Deleted)
+                    {
+                        ret += Insert(dr, trns);
+                    }
                 }
                 return ret;
             });
@@ -78,25 +82,13 @@ namespace DataAccess
                 }
                 foreach (DataRow dr in dtRegist.Rows)
                 {
-                    ret += Execute(dr, dr.RowState == DataRowState.Deleted ? DataRowState.Deleted : DataRowState.Added, trns);
+                    if (dr.RowState != DataRowState.Deleted)
+                    {
+                        ret += Insert(dr, trns);
+                    }
                 }
                 return ret;
             });
-        }
-
-        private int Execute(DataRow dr, DataRowState state, DbTransaction trns)
-        {
-            switch (state)
-            {
-                case DataRowState.Added:
-                    return Insert(dr, trns);
-                case DataRowState.Modified:
-                    return Update(dr, trns);
-                case DataRowState.Deleted:
-                    return Delete(dr, trns);
-                default:
-                    return 0;
-            }
         }
 
         /// <summary>

@@ -231,7 +231,14 @@ namespace Elbevel
         //順番を振り直す
         ReNumber(dgvMember);
 
-        pdbTCompe.Regist(dtTCompe);
+        // この試合の選手だけを１行ずつ更新する
+        foreach (DataRow dr in dtTCompe.Rows)
+        {
+          if (dr.RowState == DataRowState.Modified)
+          {
+            pdbTCompe.Regist(dr, DbAccessMode.Modified);
+          }
+        }
 
         // 再取得
         DataRead();

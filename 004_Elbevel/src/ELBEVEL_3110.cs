@@ -386,7 +386,18 @@ namespace Elbevel
           }
         }
 
-        pdbMMember.Regist(dtMMember);
+        // この所属の選手だけを１行ずつ登録する
+        foreach (DataRow dr in this.dtMMember.Rows)
+        {
+          if (dr.RowState == DataRowState.Added)
+          {
+            pdbMMember.Regist(dr, DbAccessMode.Added);
+          }
+          else if (dr.RowState == DataRowState.Modified)
+          {
+            pdbMMember.Regist(dr, DbAccessMode.Modified);
+          }
+        }
 
         // 再取得
         DataRead();

@@ -267,10 +267,9 @@ namespace Elbevel
                 //-W基ﾃﾞｰﾀ読込項目情報登録
                 foreach (DataRow dr in pdtTReration.Rows)
                 {
-                    // Each row is passed with DELETE mode before the whole table is registered
-                    // below; this order is kept so the W data is handled before the T data is
-                    // written.
-                    pdbWReration.Regist(dr, DbAccessMode.Deleted);
+                    // Each row's mapping is deleted before the whole table is registered below.
+                    // The W data (the file's titles) stays: the import joins it.
+                    pdbTReration.Regist(dr, DbAccessMode.Deleted);
                 }
 
                 //-T読込項目情報登録

@@ -40,7 +40,8 @@ namespace Elbevel.Tests
 
             // an edit goes through Update, which stamps LAST_UPDATE_DATE with Now()
             games.Rows[0]["GAME_NAME"] = "女子個人";
-            game.Regist(games);
+            games.Rows[0]["LAST_UPDATE_DATE"] = DBNull.Value;
+            game.Regist(games.Rows[0], DbAccessMode.Modified);
             DataTable edited = game.GetSpecificList("00000001");
             Assert.Equal("女子個人", edited.Rows[0]["GAME_NAME"]);
             Assert.NotEqual(DBNull.Value, edited.Rows[0]["LAST_UPDATE_DATE"]);

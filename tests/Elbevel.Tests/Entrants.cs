@@ -16,7 +16,7 @@ namespace Elbevel.Tests
             g["G_ORDER"] = int.Parse(code);
             g["GAME_NAME"] = name;
             dt.Rows.Add(g);
-            game.Regist(dt);
+            game.Regist(g, DbAccessMode.Added);
         }
 
         /// <summary>Adds count entrants to the game, spread over three affiliations; seeds maps entrant index to seed.</summary>
