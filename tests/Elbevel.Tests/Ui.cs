@@ -15,6 +15,8 @@ namespace Elbevel.Tests
         public readonly List<string> Messages = new List<string>();
         /// <summary>The titles of the screens opened modally, each closed once seen.</summary>
         public readonly List<string> Screens = new List<string>();
+        /// <summary>What to do with a screen opened modally; without it the screen is closed.</summary>
+        public Action<Form> OnScreen;
         public DialogResult Answer = DialogResult.OK;
         private readonly Timer timer = new Timer { Interval = 30 };
         private readonly HashSet<Form> seen = new HashSet<Form>();
@@ -27,8 +29,11 @@ namespace Elbevel.Tests
                 {
                     if (f.Modal && f.GetType().Name.StartsWith("ELBEVEL_"))
                     {
-                        if (seen.Add(f)) Screens.Add(f.Text);
-                        f.Close();
+                        if (!seen.Add(f)) continue;
+                        Screens.Add(f.Text);
+                        // run outside this tick, so that the screen's own message boxes are answered
+                        Form screen = f;
+                        if (OnScreen != null) screen.BeginInvoke((Action)(() => OnScreen(screen))); else screen.Close();
                         continue;
                     }
                     if (f.GetType().Name != "MessageBoxForm") continue;
