@@ -29,11 +29,13 @@ namespace Elbevel.Tests
                 {
                     if (f.Modal && f.GetType().Name.StartsWith("ELBEVEL_"))
                     {
-                        if (!seen.Add(f)) continue;
-                        Screens.Add(f.Text);
-                        // run outside this tick, so that the screen's own message boxes are answered
+                        bool first = seen.Add(f);
+                        if (first) Screens.Add(f.Text);
+                        // run outside this tick, so that the screen's own message boxes are answered;
+                        // closing is tried again while the screen asks and stays open
                         Form screen = f;
-                        if (OnScreen != null) screen.BeginInvoke((Action)(() => OnScreen(screen))); else screen.Close();
+                        if (OnScreen == null) screen.Close();
+                        else if (first) screen.BeginInvoke((Action)(() => OnScreen(screen)));
                         continue;
                     }
                     if (f.GetType().Name != "MessageBoxForm") continue;
