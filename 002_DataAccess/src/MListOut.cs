@@ -34,16 +34,16 @@ namespace DataAccess
 "	LO.Table_Name,  " + "\r\n" +
 "	LO.Field_Name,  " + "\r\n" +
 "	LO.Text_Name,   " + "\r\n" +
-"	LO.ORDER,       " + "\r\n" +
+"	LO.[ORDER],       " + "\r\n" +
 "	LO.SelectYN,    " + "\r\n" +
 "	LO.SortNo       " + "\r\n" +
 "FROM " + "\r\n" +
 "	M_ListOut LO    " + "\r\n" +
 "WHERE " + "\r\n" +
 "   LO.Table_Name = :TableName AND" + "\r\n" +
-"   LO.SelectYN = Yes " + "\r\n" +
+"   LO.SelectYN = True" + "\r\n" +
 "ORDER BY " + "\r\n" +
-"   LO.ORDER,      " + "\r\n" +
+"   LO.[ORDER],      " + "\r\n" +
 "   LO.ID       ";
 
                 DataSet ds = new DataSet();
@@ -200,8 +200,8 @@ namespace DataAccess
                 // 出力順文字列がNullでなければ、
                 if (!string.IsNullOrEmpty(strOrder))
                 {
-                    // 出力順文字列
-                    trgSql = trgSql + strOrder + ", ";
+                    // 出力順文字列（GROUP BY には並び方向を付けない）
+                    trgSql = trgSql + strOrder.Replace(" DESC ", " ") + ", ";
                 }
                 trgSql +=
 "   TC.C_CODE HAVING " + "\r\n" +
@@ -378,7 +378,7 @@ namespace DataAccess
 "	Table_Name,     " + "\r\n" +
 "	Field_Name,     " + "\r\n" +
 "	Text_Name,      " + "\r\n" +
-"	ORDER,          " + "\r\n" +
+"	[ORDER],        " + "\r\n" +
 "	SelectYN,       " + "\r\n" +
 "	SortNo            " + "\r\n" +
 ") VALUES (" + "\r\n" +
@@ -455,9 +455,9 @@ namespace DataAccess
 "UPDATE" + "\r\n" +
 "	M_ListOut AS LO " + "\r\n" +
 "SET" + "\r\n" +
-"	LO.ORDER       = :ORDER,          " + "\r\n" +
-"	LO.SelectYN    = :SelectYN,       " + "\r\n" +
-"	LO.SortNo      = :SortNo          " + "\r\n" +
+"	[ORDER]        = :ORDER,          " + "\r\n" +
+"	SelectYN       = :SelectYN,       " + "\r\n" +
+"	SortNo         = :SortNo          " + "\r\n" +
 "WHERE" + "\r\n" +
 "	ID = :ID  ";
                 using (System.Data.Common.DbCommand drv = pdbconn.CreateCommand())
