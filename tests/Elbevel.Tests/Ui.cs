@@ -25,23 +25,25 @@ namespace Elbevel.Tests
         {
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                bool asked = false;
+                foreach (Form f in open.Where(x => x.GetType().Name == "MessageBoxForm"))
                 {
-                    if (f.Modal && f.GetType().Name.StartsWith("ELBEVEL_"))
-                    {
-                        bool first = seen.Add(f);
-                        if (first) Screens.Add(f.Text);
-                        // run outside this tick, so that the screen's own message boxes are answered;
-                        // closing is tried again while the screen asks and stays open
-                        Form screen = f;
-                        if (OnScreen == null) screen.Close();
-                        else if (first) screen.BeginInvoke((Action)(() => OnScreen(screen)));
-                        continue;
-                    }
-                    if (f.GetType().Name != "MessageBoxForm") continue;
                     Messages.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                         .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
                     f.DialogResult = Answer;
+                    asked = true;
+                }
+                if (asked) return;
+                foreach (Form f in open.Where(x => x.Modal && x.GetType().Name.StartsWith("ELBEVEL_")))
+                {
+                    bool first = seen.Add(f);
+                    if (first) Screens.Add(f.Text);
+                    // run outside this tick (Mono fires no tick inside another), so that the screen's
+                    // own message boxes are answered; closing is tried again while the screen stays open
+                    Form screen = f;
+                    if (OnScreen == null) screen.BeginInvoke((Action)screen.Close);
+                    else if (first) screen.BeginInvoke((Action)(() => OnScreen(screen)));
                 }
             };
             timer.Start();
