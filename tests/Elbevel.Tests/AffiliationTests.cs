@@ -108,6 +108,19 @@ namespace Elbevel.Tests
                 DataTable left = new MBilong(db).GetSpecificList();
                 Assert.Equal(1, left.Rows.Count);
                 Assert.Equal("東高", left.Rows[0]["NAME"]);
+
+                // renaming an affiliation renames it in the competition's entries
+                Entrants.AddGame(db, "00000001", "1", "少年");
+                Entrants.Add(db, "00000001", "少年", 1);
+                DataTable entry = new TCompe(db).GetSpecificList("00000001");
+                entry.Rows[0]["B_NAME"] = "東高";
+                new TCompe(db).Regist(entry.Rows[0], DbAccessMode.Modified);
+                f = OpenAffiliations();
+                Ui.NoNewRowLine(Ui.Get<DataGridView>(f, "dgvTeam"));
+                Ui.Get<DataTable>(f, "dtMBilong").Rows[0]["NAME"] = "北高";
+                Ui.Click(f, "tsSave_Click");
+                f.Close();
+                Assert.Equal("北高", new TCompe(db).GetSpecificList("00000001").Rows[0]["B_NAME"]);
             }
         }
     }
