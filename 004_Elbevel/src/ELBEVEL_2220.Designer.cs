@@ -91,7 +91,6 @@ namespace Elbevel
       this.dgvMember.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
       this.dgvMember.Size = new System.Drawing.Size(748, 569);
       this.dgvMember.TabIndex = 1;
-      this.dgvMember.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMember_CellValueChanged);
       this.dgvMember.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvMember_RowPostPaint);
       this.dgvMember.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvMember_DataError);
       // 

@@ -139,10 +139,6 @@ namespace Elbevel
       }
     }
 
-    private void dgvMember_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-    {
-    }
-
     private void dgvMember_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
     {
       try
