@@ -35,15 +35,7 @@ namespace DataAccess
             return Execute(delegate(DbTransaction trns)
             {
                 Delete(trns);
-                int ret = 0;
-                foreach (DataRow dr in dtRegist.Rows)
-                {
-                    if (dr.RowState != DataRowState.Deleted)
-                    {
-                        ret += Insert(dr, trns);
-                    }
-                }
-                return ret;
+                return InsertAll(dtRegist, trns);
             });
         }
 
@@ -80,15 +72,24 @@ namespace DataAccess
                 {
                     ret += Delete(dr, trns);
                 }
-                foreach (DataRow dr in dtRegist.Rows)
-                {
-                    if (dr.RowState != DataRowState.Deleted)
-                    {
-                        ret += Insert(dr, trns);
-                    }
-                }
-                return ret;
+                return ret + InsertAll(dtRegist, trns);
             });
+        }
+
+        /// <summary>
+        /// 削除行以外の行を追加する
+        /// </summary>
+        private int InsertAll(DataTable dtRegist, DbTransaction trns)
+        {
+            int ret = 0;
+            foreach (DataRow dr in dtRegist.Rows)
+            {
+                if (dr.RowState != DataRowState.Deleted)
+                {
+                    ret += Insert(dr, trns);
+                }
+            }
+            return ret;
         }
 
         /// <summary>

@@ -64,24 +64,6 @@ namespace Elbevel.Tests
             return f;
         }
 
-        /// <summary>Runs a screen's Excel output and reads back the workbook it writes.</summary>
-        private static HSSFWorkbook Output(Form f)
-        {
-            TextWriter old = Console.Out;
-            StringWriter captured = new StringWriter();
-            Console.SetOut(captured);
-            try { Ui.Click(f, "tsSave_Click"); }
-            finally { Console.SetOut(old); }
-            string path = captured.ToString().Split('\n').Select(l => l.Trim()).LastOrDefault(l => l.EndsWith(".xls"));
-            Assert.True(path != null, "no workbook written");
-            using (FileStream fs = File.OpenRead(path)) return new HSSFWorkbook(fs);
-        }
-
-        private static List<ISheet> Visible(HSSFWorkbook wb)
-        {
-            return Enumerable.Range(0, wb.NumberOfSheets).Where(i => !wb.IsSheetHidden(i)).Select(i => wb.GetSheetAt(i)).ToList();
-        }
-
         private static string Cell(ISheet sheet, int row, int col)
         {
             ICell c = sheet.GetRow(row - 1)?.GetCell(col - 1);
@@ -103,8 +85,7 @@ namespace Elbevel.Tests
             {
                 ELBEVEL_5110 f = Open<ELBEVEL_5110>();
                 Sort(f, 1, "TC.M_NAME", true);
-                HSSFWorkbook wb = Output(f);
-                List<ISheet> pages = Visible(wb);
+                List<ISheet> pages = Ui.Pages(Ui.Output(f));
                 Assert.Equal(new[] { "東高高等学校", "西高高等学校", "南高高等学校" }, pages.Select(p => p.SheetName));
                 Assert.Equal(new[] { "選手7", "選手4", "選手1" }, Enumerable.Range(4, 3).Select(r => Cell(pages[0], r, 2)));
                 Assert.Equal("合計 3名", Cell(pages[0], 1, 5));
@@ -112,7 +93,7 @@ namespace Elbevel.Tests
                 // by game, players ascending
                 Ui.Get<RadioButton>(f, "rbtnGame").Checked = true;
                 Sort(f, 1, "TC.M_NAME", false);
-                pages = Visible(Output(f));
+                pages = Ui.Pages(Ui.Output(f));
                 Assert.Equal(new[] { "少年", "一般" }, pages.Select(p => p.SheetName));
                 Assert.Equal(new[] { "選手1", "選手2", "選手3", "選手4" }, Enumerable.Range(4, 4).Select(r => Cell(pages[0], r, 2)));
                 f.Close();
@@ -132,7 +113,7 @@ namespace Elbevel.Tests
                 DataGridView dgv = Ui.Get<DataGridView>(f, "dgvBilong");
                 dgv["col_Select", 0].Value = "true";
                 dgv["col_Select", 2].Value = "true";
-                List<ISheet> pages = Visible(Output(f));
+                List<ISheet> pages = Ui.Pages(Ui.Output(f));
                 Assert.Equal(new[] { dgv["col_BilongName", 0].Value, dgv["col_BilongName", 2].Value }, pages.Select(p => (object)p.SheetName));
                 Assert.All(pages, p => Assert.Equal("春季大会", Cell(p, 1, 1)));
                 f.Close();
@@ -148,7 +129,7 @@ namespace Elbevel.Tests
                 ELBEVEL_5310 f = Open<ELBEVEL_5310>();
                 Sort(f, 1, "MB.KANA", false);
                 Ui.Get<RadioButton>(f, "rbtnWide").Checked = true;
-                List<ISheet> pages = Visible(Output(f));
+                List<ISheet> pages = Ui.Pages(Ui.Output(f));
                 Assert.Single(pages);
                 Assert.Equal("横A4", pages[0].SheetName);
                 Assert.Equal(new[] { "南高", "西高", "東高" }, Enumerable.Range(3, 3).Select(r => Cell(pages[0], r, 2)));

@@ -38,20 +38,6 @@ namespace Elbevel.Tests
             Ui.Click(f, "btnAllSelectSet_Click");
         }
 
-        /// <summary>Runs the screen's Excel output and reads back the workbook it writes.</summary>
-        private static Ui current;
-        private static HSSFWorkbook Output(ELBEVEL_5010 f)
-        {
-            TextWriter old = Console.Out;
-            StringWriter captured = new StringWriter();
-            Console.SetOut(captured);
-            try { Ui.Click(f, "tsSave_Click"); }
-            finally { Console.SetOut(old); }
-            string path = captured.ToString().Split('\n').Select(l => l.Trim()).LastOrDefault(l => l.EndsWith(".xls"));
-            if (path == null) throw new Exception("no workbook: " + captured + string.Join("/", ((Ui)null ?? current).Messages));
-            using (FileStream fs = File.OpenRead(path)) return new HSSFWorkbook(fs);
-        }
-
         private static List<string> Texts(ISheet sheet)
         {
             List<string> texts = new List<string>();
@@ -110,14 +96,13 @@ namespace Elbevel.Tests
             DbCommon db = TwoGames();
             using (Ui ui = new Ui())
             {
-                current = ui;
                 ELBEVEL_5010 f = Open(true);
                 Ui.Get<RadioButton>(f, pattern).Checked = true;
                 SelectAll(f);
-                HSSFWorkbook wb = Output(f);
+                HSSFWorkbook wb = Ui.Output(f);
                 f.Close();
 
-                List<ISheet> pages = Enumerable.Range(0, wb.NumberOfSheets).Where(i => !wb.IsSheetHidden(i)).Select(i => wb.GetSheetAt(i)).ToList();
+                List<ISheet> pages = Ui.Pages(wb);
                 Assert.Equal(new[] { "少年", "一般（Ａ）", "一般（Ｂ）" }, pages.Select(p => p.SheetName));
                 Assert.Equal(3, Enumerable.Range(0, wb.NumberOfSheets).Count(i => wb.IsSheetHidden(i)));
                 TCompe tc = new TCompe(db);

@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -78,6 +82,25 @@ namespace Elbevel.Tests
         {
             ((CurrencyManager)dgv.BindingContext[dgv.DataSource, dgv.DataMember]).CancelCurrentEdit();
             dgv.AllowUserToAddRows = false;
+        }
+
+        /// <summary>Runs a screen's Excel output and reads back the workbook the Excel stand-in writes.</summary>
+        public static HSSFWorkbook Output(Form f)
+        {
+            TextWriter old = Console.Out;
+            StringWriter captured = new StringWriter();
+            Console.SetOut(captured);
+            try { Click(f, "tsSave_Click"); }
+            finally { Console.SetOut(old); }
+            string path = captured.ToString().Split('\n').Select(l => l.Trim()).LastOrDefault(l => l.EndsWith(".xls"));
+            Assert.True(path != null, "no workbook written");
+            using (FileStream fs = File.OpenRead(path)) return new HSSFWorkbook(fs);
+        }
+
+        /// <summary>The sheets left visible: the output's pages.</summary>
+        public static List<ISheet> Pages(HSSFWorkbook wb)
+        {
+            return Enumerable.Range(0, wb.NumberOfSheets).Where(i => !wb.IsSheetHidden(i)).Select(i => wb.GetSheetAt(i)).ToList();
         }
 
         public bool Saw(string text)
