@@ -109,6 +109,7 @@ CREATE TABLE M_LISTOUT (
 );
 
 -- Fields an Excel column can be mapped to (ELBEVEL_3220), and which import step writes each (ELBEVEL_3210)
+INSERT INTO M_RERATION VALUES (0,  'なし',         NULL,       NULL,          0, 0, 0, 0);
 INSERT INTO M_RERATION VALUES (1,  '試合名',       'M_Game',   'GAME_NAME',   1, 0, 0, 1);
 INSERT INTO M_RERATION VALUES (2,  '所属略称',     'M_Bilong', 'NAME',        0, 1, 1, 1);
 INSERT INTO M_RERATION VALUES (3,  '所属正式名称', 'M_Bilong', 'FULLNAME',    0, 1, 0, 0);

@@ -351,6 +351,8 @@ namespace Elbevel
         // Columns are fixed in the designer and tied by DataPropertyName, so fields in the table
         // that are not mapped here stay hidden.
         dgvTeam.AutoGenerateColumns = false;
+        // Mono's grid adds the new-row line's blank row, without its key, to the table at once
+        if (Type.GetType("Mono.Runtime") != null) dgvTeam.AllowUserToAddRows = false;
 
         dgvTeam.Columns["col_Code"].DataPropertyName = "B_CODE";
         dgvTeam.Columns["col_ORDER"].DataPropertyName = "B_ORDER";
@@ -433,6 +435,8 @@ namespace Elbevel
       {
         //編集モードを終了する（入力中のセルがあった場合に値を取得する
         dgvTeam.EndEdit();
+        // Ends the row's edit too: moving the focus does not commit the row in Mono's grid.
+        BindingContext[dtMBilong].EndCurrentEdit();
 
         // 行を削除して更新をかけると更新が通らないので、順番を振り直す
 

@@ -275,6 +275,8 @@ namespace Elbevel
       try
       {
         dgvMember.AutoGenerateColumns = false;
+        // Mono's grid adds the new-row line's blank row, without its key, to the table at once
+        if (Type.GetType("Mono.Runtime") != null) dgvMember.AllowUserToAddRows = false;
 
         // 所属コード（非表示）
         DataGridViewTextBoxColumn colBCode = new DataGridViewTextBoxColumn();
@@ -351,6 +353,8 @@ namespace Elbevel
       {
         //編集モードを終了する（入力中のセルがあった場合に値を取得する
         dgvMember.EndEdit();
+        // Ends the row's edit too: moving the focus does not commit the row in Mono's grid.
+        BindingContext[dtMMember].EndCurrentEdit();
 
         //フォーカス移動
         btFocus.Visible = true;

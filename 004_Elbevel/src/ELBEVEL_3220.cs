@@ -155,6 +155,13 @@ namespace Elbevel
         {
             // Cancelling the data error stops the grid's default error dialog, for example when a
             // FldNo value has no matching combo item.
+            // Mono's combo cell parses the shown REMARKS as FldNo on commit: the chosen value is put in.
+            ComboBox cmb = dgvData.EditingControl as ComboBox;
+            if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0 && cmb != null && cmb.SelectedValue != null)
+            {
+                dgvData.CurrentCell.Value = cmb.SelectedValue;
+                dgvData.CancelEdit();
+            }
             e.Cancel = true;
         }
 

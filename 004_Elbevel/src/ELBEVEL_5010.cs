@@ -323,11 +323,11 @@ namespace Elbevel
                 int cnt = 0;
                 for (int ii = 0; ii < dgvGame.Rows.Count; ii++)
                 {
-                    // Selection is stored as the strings "true"/"false", not bool. These match the
-                    // TrueValue/FalseValue of col_Select set in the designer, and every comparison
-                    // and assignment of the cell must use the same strings. A null cell value
+                    // Selection is stored as the strings "true"/"false", the TrueValue/FalseValue
+                    // of col_Select; Mono's check box cell stores Boolean True on a click, so the
+                    // text is compared ignoring case. A null cell value
                     // would throw here and fall into the catch, giving a count of 0.
-                    if (dgvGame["col_Select", ii].Value.ToString() == "true")
+                    if (string.Equals(dgvGame["col_Select", ii].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
                     {
                         cnt++;
                     }
@@ -380,7 +380,7 @@ namespace Elbevel
                 for (int ii = 0; ii < dgvGame.Rows.Count; ii++)
                 {
                     // 選択したグリッドのみ出力
-                    if (dgvGame["col_Select", ii].Value.ToString() == "true")
+                    if (string.Equals(dgvGame["col_Select", ii].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
                     {
                         Prog.Message2 = dgvGame["col_GameName", ii].Value.ToString();
                         Prog.Value += 1;
@@ -537,7 +537,7 @@ namespace Elbevel
                     for (int ii = 0; ii < dgvGame.Rows.Count; ii++)
                     {
                         // 選択したグリッドのみ出力
-                        if (dgvGame["col_Select", ii].Value.ToString() == "true")
+                        if (string.Equals(dgvGame["col_Select", ii].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
                         {
                             // 全試合取得
                             DataTable dt = pdbTCompe.GetSpecificData(

@@ -241,9 +241,10 @@ namespace Elbevel
 				for (int i = 0; i < dgvBilong.Rows.Count; i++)
 				{
 					// The check column stores the strings "true" and "false" (its TrueValue and
-					// FalseValue), so the comparison is on text, not bool. A null cell value
+					// FalseValue; Mono's cell stores Boolean True on a click), so the text is
+					// compared ignoring case. A null cell value
 					// throws here and the count falls back to 0.
-					if (dgvBilong["col_Select", i].Value.ToString() == "true")
+					if (string.Equals(dgvBilong["col_Select", i].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
 					{
 						_SelectCount = _SelectCount + 1;
 					}
@@ -297,7 +298,7 @@ namespace Elbevel
 					sUtyouCount = 0;
 					for (int i = 0; i < dgvBilong.Rows.Count; i++)
 					{
-						if (dgvBilong["col_Select", i].Value.ToString() == "true")
+						if (string.Equals(dgvBilong["col_Select", i].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
 						{
 							statusFlg = true;
 							excl.SheetAddBilongNamePlate(wkbook, this.CompeName,

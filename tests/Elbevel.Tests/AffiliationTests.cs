@@ -17,10 +17,7 @@ namespace Elbevel.Tests
             return f;
         }
 
-        /// <summary>
-        /// Adds a row to the screen's bound table with the next code. (Under Mono, typing into the
-        /// grid's new row fails inside its DataGridView before the screen can number the row.)
-        /// </summary>
+        /// <summary>Adds a row to the screen's bound table with the next code (under Mono the grid has no new-row line).</summary>
         private static void AddRow(DataTable dt, string keyColumn, string name)
         {
             DataRow dr = dt.NewRow();
@@ -39,7 +36,6 @@ namespace Elbevel.Tests
                 ELBEVEL_3010 f = OpenAffiliations();
                 DataTable dt = Ui.Get<DataTable>(f, "dtMBilong");
                 DataGridView dgv = Ui.Get<DataGridView>(f, "dgvTeam");
-                Ui.NoNewRowLine(dgv);
                 AddRow(dt, "B_CODE", "東高");
                 AddRow(dt, "B_CODE", "西高");
                 dt.Rows[1]["NAME"] = "南高";
@@ -60,7 +56,6 @@ namespace Elbevel.Tests
                 m.Show();
                 Assert.Contains("南高", m.Text);
                 DataTable dtm = Ui.Get<DataTable>(m, "dtMMember");
-                Ui.NoNewRowLine(Ui.Get<DataGridView>(m, "dgvMember"));
                 AddRow(dtm, "M_CODE", "山田太郎");
                 AddRow(dtm, "M_CODE", "佐藤花子");
                 foreach (DataRow dr in dtm.Rows) dr["B_CODE"] = code;
@@ -76,18 +71,21 @@ namespace Elbevel.Tests
                 Assert.Equal((DateTime.Now.Year - 2010).ToString(), dtm.Rows[0]["BIRTH_AGE"].ToString());
                 Assert.Equal(code, dtm.Rows[1]["B_CODE"]);
                 DataGridView dgvm = Ui.Get<DataGridView>(m, "dgvMember");
-                Ui.NoNewRowLine(dgvm);
                 dgvm.ClearSelection();
                 dgvm.Rows[1].Selected = true;
                 Ui.Click(m, "tsDelete_Click");
+                // a reading typed into the one player left is saved
+                dgvm.CurrentCell = dgvm["col_Kana", 0];
+                dgvm.BeginEdit(false);
+                dgvm.EditingControl.Text = "やまだ";
+                Ui.Click(m, "tsSave_Click");
                 m.Close();
-                Assert.Equal(1, new MMember(db).GetSpecificList(code).Rows.Count);
+                Assert.Equal("やまだ", new MMember(db).GetSpecificList(code).Rows[0]["KANA"]);
 
                 // a player needs a name
                 m = new ELBEVEL_3110 { BlongCode = code, BlongName = "南高" };
                 m.Show();
                 dtm = Ui.Get<DataTable>(m, "dtMMember");
-                Ui.NoNewRowLine(Ui.Get<DataGridView>(m, "dgvMember"));
                 AddRow(dtm, "M_CODE", "");
                 dtm.Rows[1]["M_CODE"] = "00000099";
                 Ui.Click(m, "tsSave_Click");
@@ -98,7 +96,6 @@ namespace Elbevel.Tests
                 // deleting the affiliation takes its players with it
                 f = OpenAffiliations();
                 dgv = Ui.Get<DataGridView>(f, "dgvTeam");
-                Ui.NoNewRowLine(dgv);
                 dgv.ClearSelection();
                 dgv.Rows[0].Selected = true;
                 Ui.Click(f, "tsDelete_Click");
@@ -116,8 +113,10 @@ namespace Elbevel.Tests
                 entry.Rows[0]["B_NAME"] = "東高";
                 new TCompe(db).Regist(entry.Rows[0], DbAccessMode.Modified);
                 f = OpenAffiliations();
-                Ui.NoNewRowLine(Ui.Get<DataGridView>(f, "dgvTeam"));
-                Ui.Get<DataTable>(f, "dtMBilong").Rows[0]["NAME"] = "北高";
+                dgv = Ui.Get<DataGridView>(f, "dgvTeam");
+                dgv.CurrentCell = dgv["col_Name", 0];
+                dgv.BeginEdit(false);
+                dgv.EditingControl.Text = "北高";
                 Ui.Click(f, "tsSave_Click");
                 f.Close();
                 Assert.Equal("北高", new TCompe(db).GetSpecificList("00000001").Rows[0]["B_NAME"]);

@@ -80,7 +80,7 @@ namespace Elbevel.Tests
 
             Assert.True(File.Exists(Path.Combine(dir, "Elbevel_Old.db")));
             Assert.False(File.Exists(Path.Combine(dir, "Elbevel_New.db")));
-            Assert.Equal(15, new MReration(db).GetSpecificListAll().Rows.Count);
+            Assert.Equal(16, new MReration(db).GetSpecificListAll().Rows.Count);
         }
     }
 }

@@ -62,8 +62,14 @@ namespace Elbevel.Tests
         {
             DataTable dt = Ui.Get<DataTable>(f, "pdtTReration");
             int[] fields = { 1, 2, 12, 13, 14, 0 };   // 試合名, 所属略称, 選手名, 選手カナ, 年齢, none
+            DataGridView dgv = Ui.Get<DataGridView>(f, "dgvData");
+            DataRow first = ((DataRowView)dgv.Rows[0].DataBoundItem).Row;
             foreach (DataRow dr in dt.Rows)
-                dr["FldNo"] = fields[Array.IndexOf(Titles, dr["Name"].ToString())];
+                if (dr != first) dr["FldNo"] = fields[Array.IndexOf(Titles, dr["Name"].ToString())];
+            // the first title's field is picked from its combo, as a user does
+            dgv.CurrentCell = dgv["col_DataName", 0];
+            dgv.BeginEdit(false);
+            ((ComboBox)dgv.EditingControl).SelectedValue = fields[Array.IndexOf(Titles, first["Name"].ToString())];
             Ui.Click(f, "tsSave_Click");
         }
 

@@ -111,8 +111,8 @@ namespace Elbevel.Tests
                 Assert.True(ui.Saw("出力する所属を選択してください。"));
 
                 DataGridView dgv = Ui.Get<DataGridView>(f, "dgvBilong");
-                dgv["col_Select", 0].Value = "true";
-                dgv["col_Select", 2].Value = "true";
+                dgv["col_Select", 0].Value = true;   // a click stores Boolean True under Mono
+                dgv["col_Select", 2].Value = true;
                 List<ISheet> pages = Ui.Pages(Ui.Output(f));
                 Assert.Equal(new[] { dgv["col_BilongName", 0].Value, dgv["col_BilongName", 2].Value }, pages.Select(p => (object)p.SheetName));
                 Assert.All(pages, p => Assert.Equal("春季大会", Cell(p, 1, 1)));

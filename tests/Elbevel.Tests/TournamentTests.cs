@@ -122,7 +122,7 @@ namespace Elbevel.Tests
         }
 
         [Fact]
-        public void OutputAndReSortNeedAGameAndOutputNeedsTheLicence()
+        public void OutputAndReSortNeedAGameOutputWritesTheChosenOnesAndNeedsTheLicence()
         {
             TwoGames();
             using (Ui ui = new Ui())
@@ -133,6 +133,10 @@ namespace Elbevel.Tests
                 ui.Messages.Clear();
                 Ui.Click(f, "btnReSort_Click");
                 Assert.True(ui.Saw("出力する試合を選択してください。"));
+
+                // one game's box, as a click stores it under Mono: only that game is written
+                Ui.Get<DataGridView>(f, "dgvGame")["col_Select", 0].Value = true;
+                Assert.Equal(new[] { "少年" }, Ui.Pages(Ui.Output(f)).Select(p => p.SheetName));
                 f.Close();
 
                 f = Open(false);

@@ -74,16 +74,6 @@ namespace Elbevel.Tests
             return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        /// <summary>
-        /// Takes away the grid's new-row line, whose blank row Mono's grid adds to the bound table
-        /// (AddNew) whenever the line becomes current; rows are then added to the table itself.
-        /// </summary>
-        public static void NoNewRowLine(DataGridView dgv)
-        {
-            ((CurrencyManager)dgv.BindingContext[dgv.DataSource, dgv.DataMember]).CancelCurrentEdit();
-            dgv.AllowUserToAddRows = false;
-        }
-
         /// <summary>Runs a screen's Excel output and reads back the workbook the Excel stand-in writes.</summary>
         public static HSSFWorkbook Output(Form f)
         {
