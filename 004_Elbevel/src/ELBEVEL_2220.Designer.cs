@@ -93,6 +93,7 @@ namespace Elbevel
       this.dgvMember.TabIndex = 1;
       this.dgvMember.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvMember_RowPostPaint);
       this.dgvMember.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvMember_DataError);
+      this.dgvMember.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMember_CellDoubleClick);
       // 
       // col_Code
       // 

@@ -164,6 +164,31 @@ namespace Elbevel
       }
     }
 
+    private void dgvMember_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    {
+      try
+      {
+        // シード欄のダブルクリックでシードを付ける（試合の最大シード＋１）・外す（99999）
+        if (e.RowIndex < 0 || dgvMember.Columns[e.ColumnIndex].Name != "col_Seed") return;
+        DataRow dr = ((DataRowView)dgvMember.Rows[e.RowIndex].DataBoundItem).Row;
+        int seed = 99999;
+        if (Convert.ToInt32(dr["SEED"]) == 99999)
+        {
+          object saved = pdbTCompe.GetSeedMaxCode(this.CompeCode, this.GameName).Rows[0]["MAX_CODE"];
+          object shown = dtTCompe.Compute("MAX(SEED)", "SEED <> 99999");
+          seed = Math.Max(saved == DBNull.Value ? 0 : Convert.ToInt32(saved), shown == DBNull.Value ? 0 : Convert.ToInt32(shown)) + 1;
+        }
+        dr["SEED"] = seed;
+        dr["SEED1"] = seed == 99999 ? "" : seed.ToString();
+        WriteFlg = true;
+      }
+      catch (Exception ex)
+      {
+        MessageBox.Show(this, ex.Message, this.Text,
+          MessageBoxButtons.OK, MessageBoxIcon.Error);
+      }
+    }
+
     private void dgvMember_DataError(object sender, DataGridViewDataErrorEventArgs e)
     {
       //エラー回避対応処理

@@ -177,5 +177,48 @@ namespace Elbevel.Tests
                 d.Close();
             }
         }
+
+        [Fact]
+        public void EntrantsScreenSeedsEntrantsAndTheReSortPutsThemOnTheSeedPlaces()
+        {
+            DbCommon db = TwoGames();
+            using (Ui ui = new Ui())
+            {
+                ELBEVEL_5010 f = Open(true);
+                ELBEVEL_2220 d = new ELBEVEL_2220 { GameName = "少年" };
+                d.SetCompeData(f);
+                d.Show();
+                DataGridView dgv = Ui.Get<DataGridView>(d, "dgvMember");
+                DataGridViewCellEventArgs[] seedCells = Enumerable.Range(0, 3).Select(r => new DataGridViewCellEventArgs(dgv.Columns["col_Seed"].Index, r)).ToArray();
+                foreach (DataGridViewCellEventArgs c in seedCells)
+                    Ui.Call(d, "dgvMember_CellDoubleClick", d, c);
+                Ui.Call(d, "dgvMember_CellDoubleClick", d, seedCells[2]);   // the third taken away again
+                Ui.Click(d, "tsSave_Click");
+                d.Close();
+
+                d = new ELBEVEL_2220 { GameName = "少年" };
+                d.SetCompeData(f);
+                d.Show();
+                dgv = Ui.Get<DataGridView>(d, "dgvMember");
+                Assert.Equal(new[] { "1", "2", "" }, Enumerable.Range(0, 3).Select(r => dgv["col_Seed", r].Value.ToString()));
+                d.Close();
+
+                Ui.Get<DataGridView>(f, "dgvGame")["col_Select", 0].Value = "true";
+                Ui.Click(f, "btnReSort_Click");
+                DataTable dt = new TCompe(db).GetSpecificData(Compe, "少年", "ALL", "ALL");
+                Assert.Equal(3, dt.Select("SEED = 99999").Length);
+                int[] table = CommFunc.GetSeedTable(CommFunc.YamaSet(5));
+                ISheet page = Ui.Pages(Ui.Output(f))[0];
+                for (int seed = 1; seed <= 2; seed++)
+                {
+                    DataRow x = dt.Select("SEED = " + seed)[0];
+                    Assert.Equal(table[seed - 1], Convert.ToInt32(x["SEQ_NO"]));
+                    // the output writes the place number in the first column, the name in the third
+                    IRow row = Enumerable.Range(0, page.LastRowNum + 1).Select(page.GetRow).First(r => r?.GetCell(0)?.ToString() == x["SEQ_NO"].ToString());
+                    Assert.Equal(x["M_NAME"], row.GetCell(2).StringCellValue);
+                }
+                f.Close();
+            }
+        }
     }
 }
