@@ -33,6 +33,15 @@ namespace Elbevel.Tests
             return f;
         }
 
+        /// <summary>The entrants screen of 少年, opened as the output screen's 見る opens it (not modally here).</summary>
+        private static ELBEVEL_2220 OpenEntrants(ELBEVEL_5010 f)
+        {
+            ELBEVEL_2220 d = new ELBEVEL_2220 { GameName = "少年" };
+            d.SetCompeData(f);
+            d.Show();
+            return d;
+        }
+
         private static void SelectAll(ELBEVEL_5010 f)
         {
             Ui.Click(f, "btnAllSelectSet_Click");
@@ -158,9 +167,7 @@ namespace Elbevel.Tests
                 Ui.Click(f, "btnReSort_Click");
                 f.Close();
 
-                ELBEVEL_2220 d = new ELBEVEL_2220 { GameName = "少年" };
-                d.SetCompeData(f);
-                d.Show();
+                ELBEVEL_2220 d = OpenEntrants(f);
                 Assert.Contains("少年", d.Text);
                 DataGridView dgv = Ui.Get<DataGridView>(d, "dgvMember");
                 string second = dgv["col_Name", 1].Value.ToString();
@@ -169,9 +176,7 @@ namespace Elbevel.Tests
                 Ui.Click(d, "tsSave_Click");
                 d.Close();
 
-                d = new ELBEVEL_2220 { GameName = "少年" };
-                d.SetCompeData(f);
-                d.Show();
+                d = OpenEntrants(f);
                 dgv = Ui.Get<DataGridView>(d, "dgvMember");
                 Assert.Equal(second, dgv["col_Name", 0].Value);
                 d.Close();
@@ -185,9 +190,7 @@ namespace Elbevel.Tests
             using (Ui ui = new Ui())
             {
                 ELBEVEL_5010 f = Open(true);
-                ELBEVEL_2220 d = new ELBEVEL_2220 { GameName = "少年" };
-                d.SetCompeData(f);
-                d.Show();
+                ELBEVEL_2220 d = OpenEntrants(f);
                 DataGridView dgv = Ui.Get<DataGridView>(d, "dgvMember");
                 DataGridViewCellEventArgs[] seedCells = Enumerable.Range(0, 3).Select(r => new DataGridViewCellEventArgs(dgv.Columns["col_Seed"].Index, r)).ToArray();
                 foreach (DataGridViewCellEventArgs c in seedCells)
@@ -196,9 +199,7 @@ namespace Elbevel.Tests
                 Ui.Click(d, "tsSave_Click");
                 d.Close();
 
-                d = new ELBEVEL_2220 { GameName = "少年" };
-                d.SetCompeData(f);
-                d.Show();
+                d = OpenEntrants(f);
                 dgv = Ui.Get<DataGridView>(d, "dgvMember");
                 Assert.Equal(new[] { "1", "2", "" }, Enumerable.Range(0, 3).Select(r => dgv["col_Seed", r].Value.ToString()));
                 d.Close();
