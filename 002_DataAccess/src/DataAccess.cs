@@ -677,7 +677,7 @@ namespace DataAccess
                 // ["Provider=P", "DATA SOURCE=data.mdb", ""].
                 string[] tmpPath = path.Split(';');
 
-                int dataSourceNum = 0;
+                int dataSourceNum = tmpPath.Length;
                 for (int i = 0; i < tmpPath.Length; i++)
                 {
                     // The match is case-sensitive, so the key must appear exactly as "DATA

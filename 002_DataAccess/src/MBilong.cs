@@ -79,7 +79,7 @@ namespace DataAccess
                          "       BG.KANA,          " +
                          "       BG.FULLNAME,      " +
                          "       BG.POST,          " +
-                         "       BG.ADDRRESS1,     " +
+                         "       BG.ADDRESS1,      " +
                          "       BG.ADDRESS2,      " +
                          "       BG.MASTER_NAME,   " +
                          "       BG.USER_NAME,     " +
@@ -90,12 +90,11 @@ namespace DataAccess
                          "       BG.CREATE_DATE,   " +
                          "       BG.LAST_UPDATE_DATE " +
                          " FROM 	" +
-                         "       APPS.M_BILONG BG  " +
+                         "       M_BILONG BG       " +
                          "  WHERE " +
                          "       1 = 2 ";
 
-                // This query reads from an APPS-qualified table and lists ADDRRESS1. The column
-                // set and names therefore differ from GetSpecificList.
+                // The columns and their names are those of GetSpecificList.
                 DataSet dsTarget = new DataSet();
 
                 using (DbCommand cmmd = pdbconn.CreateCommand())
@@ -193,8 +192,7 @@ namespace DataAccess
             {
                 string strSql = "";
 
-                // Reads from a ELBEVEL1-qualified table and uses the ADRRESS1, ADRRESS2 and GUID_NAME
-                // column names. A result from this method may not line up with the other reads.
+                // Reads the same columns, under the same names, as GetSpecificList.
                 strSql = "SELECT 	" +
                          "       BG.B_CODE,        " +
                          "       BG.B_ORDER,       " +
@@ -202,10 +200,10 @@ namespace DataAccess
                          "       BG.KANA,          " +
                          "       BG.FULLNAME,      " +
                          "       BG.POST,          " +
-                         "       BG.ADRRESS1,      " +
-                         "       BG.ADRRESS2,      " +
+                         "       BG.ADDRESS1,      " +
+                         "       BG.ADDRESS2,      " +
                          "       BG.MASTER_NAME,   " +
-                         "       BG.GUID_NAME,     " +
+                         "       BG.USER_NAME,     " +
                          "       BG.TEL,           " +
                          "       BG.MOBILE,        " +
                          "       BG.FAX,           " +
@@ -213,7 +211,7 @@ namespace DataAccess
                          "       BG.CREATE_DATE,   " +
                          "       BG.LAST_UPDATE_DATE " +
                          " FROM 	" +
-                         "       ELBEVEL1.M_BILONG BG " +
+                         "       M_BILONG BG " +
                          "  WHERE " +
                          "       BG.B_CODE = :ITEM_CODE ";
 

@@ -331,11 +331,10 @@ namespace DataAccess
 
                     DbParameter Par_BIRTH_YY = pdbcmmn.CreateParameter();
                     Par_BIRTH_YY.ParameterName = "BIRTH_YY";
-                    // An empty or DBNull age is passed through unchanged, so BIRTH_YY is stored
-                    // empty.
+                    // An empty or DBNull age stores no birth year (NULL).
                     if (string.IsNullOrEmpty(drInsData["BIRTH_AGE"].ToString()))
                     {
-                        Par_BIRTH_YY.Value = drInsData["BIRTH_AGE"];
+                        Par_BIRTH_YY.Value = DBNull.Value;
                     }
                     else
                     {
@@ -490,7 +489,7 @@ namespace DataAccess
                     // Birth year is worked out from the age by the same rule as in Insert.
                     if (string.IsNullOrEmpty(drUpdData["BIRTH_AGE"].ToString()))
                     {
-                        Par_BIRTH_YY.Value = drUpdData["BIRTH_AGE"];
+                        Par_BIRTH_YY.Value = DBNull.Value;
                     }
                     else
                     {

@@ -624,11 +624,10 @@ namespace DataAccess
 
                     parm = pdbcmmn.CreateParameter();
                     parm.ParameterName = "BIRTH_YY";
-                    // The row carries age, not birth year. An empty age passes the cell value
-                    // through unchanged, so BIRTH_YY is stored as NULL or an empty value.
+                    // The row carries age, not birth year. An empty age stores no birth year (NULL).
                     if (string.IsNullOrEmpty(drInsData["BIRTH_AGE"].ToString()))
                     {
-                        parm.Value = drInsData["BIRTH_AGE"];
+                        parm.Value = System.DBNull.Value;
                     }
                     else
                     {
@@ -730,10 +729,10 @@ namespace DataAccess
                     parm = pdbcmmn.CreateParameter();
                     parm.ParameterName = "BIRTH_YY";
                     // Same rule as Insert: the age in the row is turned back into a birth year,
-                    // and an empty age is written through as it is.
+                    // and an empty age stores no birth year (NULL).
                     if (string.IsNullOrEmpty(drUpdData["BIRTH_AGE"].ToString()))
                     {
-                        parm.Value = drUpdData["BIRTH_AGE"];
+                        parm.Value = System.DBNull.Value;
                     }
                     else
                     {

@@ -320,13 +320,25 @@ namespace DataAccess
 
                 //コマンド作成
                 string trgSql =
-"DELETE FROM W_RERATION ";
+"DELETE FROM W_RERATION WHERE" + "\r\n" +
+"   SheetName   = :SheetName AND " + "\r\n" +
+"   Name        = :Name ";
 
 
                 using (System.Data.Common.DbCommand drv = pdbconn.CreateCommand())
                 {
                     drv.CommandText = trgSql;
                     drv.Transaction = trns;
+                    System.Data.Common.DbParameter prmSheetName = pdbcmmn.CreateParameter();
+                    prmSheetName.ParameterName = "SheetName";
+                    prmSheetName.Value = drDelData["SheetName"];
+                    drv.Parameters.Add(prmSheetName);
+
+                    System.Data.Common.DbParameter prmName = pdbcmmn.CreateParameter();
+                    prmName.ParameterName = "Name";
+                    prmName.Value = drDelData["Name"];
+                    drv.Parameters.Add(prmName);
+
                     rtCnt = drv.ExecuteNonQuery();
                 }
                 return rtCnt;
