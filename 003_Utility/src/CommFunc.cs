@@ -233,11 +233,11 @@ namespace Utility
 
 			if ( dValue > 0 )
 			{
-				return System.Math.Floor(dValue * dCoef) / dCoef;
+				return System.Math.Floor((double)((decimal)dValue * (decimal)dCoef)) / dCoef;
 			}
 			else
 			{
-				return System.Math.Ceiling(dValue * dCoef) / dCoef;
+				return System.Math.Ceiling((double)((decimal)dValue * (decimal)dCoef)) / dCoef;
 			}
 		}
 		public static double ToRoundUp( double dValue, int iDigits )
@@ -246,11 +246,11 @@ namespace Utility
 
 			if (dValue > 0)
 			{
-				return System.Math.Ceiling(dValue * dCoef) / dCoef;
+				return System.Math.Ceiling((double)((decimal)dValue * (decimal)dCoef)) / dCoef;
 			}
 			else
 			{
-				return System.Math.Floor(dValue * dCoef) / dCoef;
+				return System.Math.Floor((double)((decimal)dValue * (decimal)dCoef)) / dCoef;
 			}
 		}
 		public static double ToRound( double dValue, int iDigits )
@@ -259,11 +259,11 @@ namespace Utility
 
 			if (dValue > 0)
 			{
-				return System.Math.Floor(dValue * dCoef + 0.5) / dCoef;
+				return System.Math.Floor((double)((decimal)dValue * (decimal)dCoef) + 0.5) / dCoef;
 			}
 			else
 			{
-				return System.Math.Ceiling(dValue * dCoef - 0.5) / dCoef;
+				return System.Math.Ceiling((double)((decimal)dValue * (decimal)dCoef) - 0.5) / dCoef;
 			}
 		}
 
