@@ -93,9 +93,10 @@ namespace Elbevel.Tests
                 Assert.True(menu.KeyPreview);
                 Button first = Ui.Get<Button>(menu, "btn3010");
                 first.Focus();
-                Ui.Call(menu, "BaseForm_KeyDown", menu, new KeyEventArgs(Keys.Enter));
+                // raised as the form raises a previewed key: through its KeyDown event
+                Ui.Call(menu, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.NotSame(first, menu.ActiveControl);
-                Ui.Call(menu, "BaseForm_KeyDown", menu, new KeyEventArgs(Keys.Enter | Keys.Shift));
+                Ui.Call(menu, "OnKeyDown", new KeyEventArgs(Keys.Enter | Keys.Shift));
                 Assert.Same(first, menu.ActiveControl);
                 menu.Close();
             }
