@@ -231,6 +231,7 @@ namespace Elbevel
         StringFormat drawFormat = new StringFormat();
         drawFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
 
+        using (drawFormat)
         using (SolidBrush brush =
           new SolidBrush(dgvCompe.DefaultCellStyle.ForeColor))
         {

@@ -149,6 +149,7 @@ namespace Elbevel
         StringFormat drawFormat = new StringFormat();
         drawFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
 
+        using (drawFormat)
         using (SolidBrush brush =
           new SolidBrush(dgvMember.DefaultCellStyle.ForeColor))
         {

@@ -61,19 +61,19 @@ namespace Elbevel
 
         if (WriteFlg == true)
         {
-          // Choosing Cancel keeps the form open, yet MemberDataDelete still runs after this prompt
-          // whichever answer is given.
+          // Choosing Cancel keeps the form open, and the players of added teams with it.
           if (utyMess.ShowMessage(105, "内容が変更されています。\n" + this.Tag)
             == DialogResult.Cancel)
           {
             // 取消しの時は処理を取り消す
             e.Cancel = true;
           }
+          else
+          {
+            //所属追加のみで登録されていない場合は、追加行を削除する
 
-          //所属追加のみで登録されていない場合は、追加行を削除する
-
-          MemberDataDelete();
-
+            MemberDataDelete();
+          }
         }
       }
       catch (Exception ex)
@@ -304,6 +304,7 @@ namespace Elbevel
         StringFormat drawFormat = new StringFormat();
         drawFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
 
+        using (drawFormat)
         using (SolidBrush brush =
           new SolidBrush(dgvTeam.DefaultCellStyle.ForeColor))
         {

@@ -515,10 +515,12 @@ namespace Elbevel
                 Point p = new Point(X + 40, Y + 4);
                 StringFormat sf = new StringFormat();
                 sf.FormatFlags = StringFormatFlags.DirectionRightToLeft;
+                DataGridView dgv = (DataGridView)sender;
 
-                using (SolidBrush b = new SolidBrush(dgvData.DefaultCellStyle.ForeColor))
+                using (sf)
+                using (SolidBrush b = new SolidBrush(dgv.DefaultCellStyle.ForeColor))
                 {
-                    e.Graphics.DrawString(Number.ToString(), dgvData.DefaultCellStyle.Font, b, p, sf);
+                    e.Graphics.DrawString(Number.ToString(), dgv.DefaultCellStyle.Font, b, p, sf);
                 }
             }
             catch (Exception Ex)
@@ -606,13 +608,14 @@ namespace Elbevel
         /// </summary>
         private void DataWrite()
         {
+            ProgressDialog pd = null;
             try
             {
 
                 #region プログレスバー
 
                 // 進捗ダイアログを表示
-                ProgressDialog pd = new ProgressDialog();
+                pd = new ProgressDialog();
                 pd.Title = "処理中";
                 pd.Message = "  ★☆★　デ　ー　タ　登　録　中  ★☆★　";
                 pd.Message2 = "読込開始";
@@ -657,8 +660,8 @@ namespace Elbevel
                     i++;
                 }
                 pd.Close();
-                // WriteFlg is cleared whether or not the run finished, so closing the form
-                // afterwards asks no confirmation.
+                // WriteFlg is cleared whether the run finished or was cancelled, so closing the
+                // form afterwards asks no confirmation. A failed step leaves it set.
                 WriteFlg = false;
                 // MyLoopFlg is set only by the default branch, after all four steps have run. The
                 // success message is therefore shown only when no cancel happened between steps. A
@@ -674,6 +677,8 @@ namespace Elbevel
             }
             catch (Exception Ex)
             {
+                // A step's error ends the registration: no success message, the change flag kept.
+                if (pd != null) pd.Close();
                 MessageBox.Show(this, Ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -819,7 +824,7 @@ namespace Elbevel
             }
             catch (Exception Ex)
             {
-                MessageBox.Show(this, Ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw Ex;
             }
         }
         /// <summary>
@@ -940,7 +945,7 @@ namespace Elbevel
             }
             catch (Exception Ex)
             {
-                MessageBox.Show(this, Ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw Ex;
             }
         }
         /// <summary>
@@ -1107,7 +1112,7 @@ namespace Elbevel
             }
             catch (Exception Ex)
             {
-                MessageBox.Show(this, Ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw Ex;
             }
         }
         /// <summary>
@@ -1274,7 +1279,7 @@ namespace Elbevel
             }
             catch (Exception Ex)
             {
-                MessageBox.Show(this, Ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw Ex;
             }
         }
         /// <summary>

@@ -141,9 +141,10 @@ namespace Elbevel
                 }
                 finally
                 {
-                    // The brush is created for each painted row and disposed even if drawing
-                    // fails.
+                    // The brush and the format are created for each painted row and disposed even
+                    // if drawing fails.
                     b.Dispose();
+                    f.Dispose();
                 }
             }
             catch (Exception Err)

@@ -154,6 +154,7 @@ namespace Elbevel
                 StringFormat sty = new StringFormat();
                 sty.FormatFlags = StringFormatFlags.DirectionRightToLeft;
                 //項番描画
+                using (sty)
                 using (SolidBrush b = new SolidBrush(dgvGame.DefaultCellStyle.ForeColor))
                 {
                     e.Graphics.DrawString(index.ToString(), dgvGame.DefaultCellStyle.Font, b, pt, sty);
@@ -349,13 +350,14 @@ namespace Elbevel
         //-----------------------------------------------------------
         private void MemberSort()
         {
+            ProgressDialog Prog = null;
             try
             {
                 // 選択した行数取得
                 int iRegistCount = this.SelectCount();
 
                 // 進捗状況ダイアログ表示
-                ProgressDialog Prog = new ProgressDialog();
+                Prog = new ProgressDialog();
 
                 string str = "";
                 // Only the two age buttons set str. Automatic mode leaves it empty in the progress
@@ -480,6 +482,8 @@ namespace Elbevel
             }
             catch (Exception ex)
             {
+                // The dialog is closed before the message box so it does not stay open.
+                if (Prog != null) Prog.Close();
                 System.Windows.Forms.MessageBox.Show(this, ex.Message, this.Text, System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Error);
             }
@@ -611,8 +615,8 @@ namespace Elbevel
                     // Runs after the loop ends, whether by completion, cancel or the 2048 limit.
                     // The template sheet is removed first. Excel is then shown only if at least
                     // one sheet was written and the run was not cancelled; otherwise the Excel
-                    // instance is closed. Errors here are swallowed so the progress dialog is
-                    // still closed in finally.
+                    // instance is closed. An error here closes the Excel instance too, and the
+                    // progress dialog is still closed in finally.
                     try
                     {
                         // 終了
@@ -629,6 +633,7 @@ namespace Elbevel
                     }
                     catch
                     {
+                        excl.AppClose();
                     }
                 }
                 catch (Exception ex)

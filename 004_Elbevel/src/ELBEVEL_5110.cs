@@ -359,9 +359,6 @@ namespace Elbevel
                 //ExcelDaoクラスのインスタンス化→ExcelDao(Excelアクセスクラス)
                 ExcelDao excl = new ExcelDao();
 
-                //Excelアプリケーション作成
-                excl.AppOpen();
-
                 string OrderSql = MakeOrderSql();
 
                 DataTable dt;
@@ -373,6 +370,10 @@ namespace Elbevel
                 {
                     dt = pdbMListOut.GetSpecificList_MemberG(base.CompeCode, OrderSql);
                 }
+
+                //Excelアプリケーション作成
+                // Excel is started once the data is read, so a failed read leaves no Excel open.
+                excl.AppOpen();
 
                 // When the query returns no rows, the Excel instance opened above is closed here,
                 // because nothing is exported and no progress dialog has been created yet.

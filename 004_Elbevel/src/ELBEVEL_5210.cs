@@ -122,6 +122,7 @@ namespace Elbevel
 				Point p = new Point(centeringX + 40, centeringY + 8);
 				StringFormat format = new StringFormat();
 				format.FormatFlags = StringFormatFlags.DirectionRightToLeft;
+				using (format)
 				using (SolidBrush b = new SolidBrush(dgvBilong.DefaultCellStyle.ForeColor))
 				{
 				    e.Graphics.DrawString(intRowIdx.ToString(),

@@ -38,6 +38,9 @@ namespace Elbevel
                 this.SortListSet(this.cbxSort2, 2, this.rbtnASC2, this.rbtnDESC2);
                 this.SortListSet(this.cbxSort3, 3, this.rbtnASC3, this.rbtnDESC3);
                 this.SortListSet(this.cbxSort4, 4, this.rbtnASC4, this.rbtnDESC4);
+
+                // Filling the combos raised the change handlers; nothing has been changed yet.
+                this.WriteFlg = false;
             }
             catch (Exception ex)
             {
@@ -212,7 +215,6 @@ namespace Elbevel
             {
                 bool bolRet = false;
                 ExcelDao excl = new ExcelDao();
-                excl.AppOpen();
 
                 // The ORDER BY text is built from the values currently on screen, whether or not
                 // they have been saved.
@@ -220,6 +222,8 @@ namespace Elbevel
 
                 // 所属マスターデータ取得
                 DataTable dt = this.pdbMListOut.GetSpecificData_Bilong(base.CompeCode, OrderSql);
+                // Excel is started once the data is read, so a failed read leaves no Excel open.
+                excl.AppOpen();
 
                 // プログレスバーダイアログの表示
                 ProgressDialog pDialog = new ProgressDialog();
@@ -499,8 +503,8 @@ namespace Elbevel
         /// 並び順変更時
         private void cbxSort_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Filling the combos in DataRead also raises this handler, so WriteFlg can already be
-            // true before the user changes anything.
+            // Filling the combos in DataRead also raises this handler; DataRead clears WriteFlg
+            // afterwards.
             this.WriteFlg = true;
         }
 

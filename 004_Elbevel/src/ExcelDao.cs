@@ -160,7 +160,9 @@ namespace Elbevel
                     {
                         // Single quotes in the search text are doubled to stay inside the LIKE
                         // literal. The '*' on both sides makes it a contains match.
-                        sb.Append("OR " + dc.ColumnName + " LIKE '*" + strFindText.Replace("'", "''") + "*' ");
+                        // The column name is bracketed, with '\\' and ']' escaped, so names with
+                        // spaces or symbols stay one name.
+                        sb.Append("OR [" + dc.ColumnName.Replace("\\", "\\\\").Replace("]", "\\]") + "] LIKE '*" + strFindText.Replace("'", "''") + "*' ");
                     }
                 }
                 dv.RowFilter = sb.ToString();
@@ -264,8 +266,8 @@ namespace Elbevel
                 // The copy is placed differently depending on direction. When FromSheetNo <
                 // ToSheetNo, the copy goes right after the source and the sheet count is returned.
                 // That is the copy's index only when the source was the last sheet. Otherwise the
-                // copy is placed before ToSheetNo, which then becomes its index. Any COM failure
-                // gives 0, which is not a valid sheet index.
+                // copy is placed before ToSheetNo, which then becomes its index. A COM failure is
+                // passed on to the caller.
                 Excel.Worksheet xlSheet = (Excel.Worksheet)xlWbk.Sheets[FromSheetNo];
                 int retSheetNo = ToSheetNo;
                 if (FromSheetNo < ToSheetNo)
@@ -279,9 +281,9 @@ namespace Elbevel
                 }
                 return retSheetNo;
             }
-            catch
+            catch (Exception er)
             {
-                return 0;
+                throw er;
             }
         }
         /// <summary>
@@ -505,7 +507,7 @@ namespace Elbevel
                         for (int i = 1; i < Cnt; i++)
                         {
                             xlRange = xlSheet.get_Range(xlSheet.Cells[1, ed_col], xlSheet.Cells[ColEnd, ed_col + 3]);
-                            xlRange.PasteSpecial(Excel.XlPasteType.xlPasteFormats, Excel.XlPasteSpecialOperation.xlPasteSpecialOperationAdd, false, false); //フォーマットだけ 
+                            xlRange.PasteSpecial(Excel.XlPasteType.xlPasteFormats, Excel.XlPasteSpecialOperation.xlPasteSpecialOperationNone, false, false); //フォーマットだけ 
                             ed_col += 4;
                         }
                         break;
@@ -1128,8 +1130,8 @@ namespace Elbevel
                 {
                     xlRange = xlSheet.get_Range(xlSheet.Cells[1, 1], xlSheet.Cells[1, sC - 1]);
                     xlRange.Delete(Type.Missing);
-                    ColMax -= sC + 1;   // 列を削除したにでColMaxに影響
-                    st_col -= sC + 1;
+                    ColMax -= sC - 1;   // 列を削除したにでColMaxに影響
+                    st_col -= sC - 1;
                     sC = 1;
                 }
                 // 列幅設定

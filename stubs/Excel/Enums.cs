@@ -8,6 +8,6 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlPaperSize { xlPaperA4 = 9, xlPaperB5 = 13 }
     public enum XlPageOrientation { xlPortrait = 1, xlLandscape = 2 }
     public enum XlPasteType { xlPasteAll = -4104, xlPasteFormats = -4122 }
-    public enum XlPasteSpecialOperation { xlPasteSpecialOperationNone = -4142, xlPasteSpecialOperationAdd = 2 }
+    public enum XlPasteSpecialOperation { xlPasteSpecialOperationNone = -4142 }
     public enum XlSheetVisibility { xlSheetVisible = -1, xlSheetHidden = 0 }
 }

@@ -120,6 +120,32 @@ namespace Elbevel.Tests
                 Ui.Click(f, "tsSave_Click");
                 f.Close();
                 Assert.Equal("北高", new TCompe(db).GetSpecificList("00000001").Rows[0]["B_NAME"]);
+
+                // a team added with a player, then Cancel on closing: the screen and the player stay, and are saved
+                f = OpenAffiliations();
+                dt = Ui.Get<DataTable>(f, "dtMBilong");
+                dgv = Ui.Get<DataGridView>(f, "dgvTeam");
+                AddRow(dt, "B_CODE", "");
+                string added = dt.Rows[1]["B_CODE"].ToString();
+                dgv.CurrentCell = dgv["col_Name", 1];
+                dgv.BeginEdit(false);
+                dgv.EditingControl.Text = "西高";
+                dgv.EndEdit();
+                m = new ELBEVEL_3110 { BlongCode = added, BlongName = "西高" };
+                m.Show();
+                dtm = Ui.Get<DataTable>(m, "dtMMember");
+                AddRow(dtm, "M_CODE", "鈴木一郎");
+                dtm.Rows[0]["B_CODE"] = added;
+                Ui.Click(m, "tsSave_Click");
+                m.Close();
+                ui.Answer = DialogResult.Cancel;
+                f.Close();
+                ui.Answer = DialogResult.OK;
+                Assert.True(f.Visible);
+                Ui.Click(f, "tsSave_Click");
+                f.Close();
+                Assert.Equal("西高", new MBilong(db).GetSpecificList().Rows[1]["NAME"]);
+                Assert.Equal("鈴木一郎", new MMember(db).GetSpecificList(added).Rows[0]["NAME"]);
             }
         }
     }

@@ -92,6 +92,7 @@ namespace Elbevel.Tests
                 Assert.Equal("やまだたろう", yamada["KANA"]);
                 Assert.Equal("東高", yamada["B_NAME"]);
                 Assert.Equal("14", yamada["BIRTH_AGE"].ToString());
+                Assert.Equal("", members.Select("NAME = '田中次郎'")[0]["BIRTH_AGE"].ToString());   // no age given
                 DataTable entries = new TCompe(db).GetSpecificList("00000001");
                 Assert.Equal(5, entries.Rows.Count);
                 Assert.Equal(3, entries.Select("GAME_NAME = '少年'").Length);
@@ -105,6 +106,16 @@ namespace Elbevel.Tests
                 Assert.Equal(2, new MGame(db).GetSpecificList("00000001").Rows.Count);
                 Assert.Equal(5, new MMember(db).GetSpecificList().Rows.Count);
                 Assert.Equal(3, new MBilong(db).GetSpecificList().Rows.Count);
+
+                // an age written "13歳" stops the registration: no success message, and closing asks
+                HSSFWorkbook wb;
+                using (FileStream fs = File.OpenRead(path)) wb = new HSSFWorkbook(fs);
+                wb.GetSheet("申込1").GetRow(2).GetCell(4).SetCellValue("13歳");
+                using (FileStream fs = File.Create(path)) wb.Write(fs);
+                ui.Messages.Clear();
+                Import(ui, "00000003", path);
+                Assert.False(ui.Saw("登録が完了しました。"));
+                Assert.True(ui.Saw("内容が変更されています。"));
             }
         }
 
