@@ -65,7 +65,8 @@ namespace CustomControl {
 				this.pbtnState = ButtonState.Normal;
 
 				// ボタンの描画を行える領域を設定する。
-				this.Region = new Region(this.GetButtonRegionPath(0, 0));
+				using(GraphicsPath path = this.GetButtonRegionPath(0, 0))
+					this.Region = new Region(path);
 			
 			}
 			catch(Exception e) {
@@ -531,7 +532,8 @@ namespace CustomControl {
 				// (alpha 0) at the bottom. The 1 px inset leaves a rim of the plain back colour
 				// around the button.
 				using(LinearGradientBrush br = new LinearGradientBrush(rt, Color.FromArgb(128, clrGradient), Color.FromArgb(0, clrGradient), LinearGradientMode.Vertical))
-					using(Region reg = new Region(this.GetButtonRegionPath(-1, 0)))
+					using(GraphicsPath path = this.GetButtonRegionPath(-1, 0))
+					using(Region reg = new Region(path))
 						gr.FillRegion(br, reg);
 
 			}
@@ -714,7 +716,8 @@ namespace CustomControl {
 			try {
 				
 				// ボタンの描画を行える領域を設定する。
-				this.Region = new Region(this.GetButtonRegionPath(0, 0));
+				using(GraphicsPath path = this.GetButtonRegionPath(0, 0))
+					this.Region = new Region(path);
 				
 				base.OnResize(e);	// 基底クラスの同イベントを呼び出す。
 

@@ -46,6 +46,7 @@ namespace CustomControl
 			try
 			{
 				DrawPanel(pe.Graphics);
+				base.OnPaint(pe);
 			}
 			catch(Exception ex)
 			{
@@ -77,9 +78,11 @@ namespace CustomControl
 				rClient.Height -= 1;
 				rClient.Inflate(1, 1);
 
-				gr.DrawRectangle(new Pen(Color.White, 1.0f), rClient);
+				using (Pen pen = new Pen(Color.White, 1.0f))
+					gr.DrawRectangle(pen, rClient);
 				rClient.Inflate(1, 1);
-				gr.DrawRectangle(new Pen(this.BackColor, 1.0f), rClient);
+				using (Pen pen = new Pen(this.BackColor, 1.0f))
+					gr.DrawRectangle(pen, rClient);
 				//---------------------------------------------------------
 				// Draw text, グループボックス名描画
 				//---------------------------------------------------------

@@ -361,7 +361,8 @@ namespace CustomControl
 						if (!pblnSuppress)
 						{
 							// 入力最大桁の長さでゼロ埋め
-							strValue += plngValue.ToString().PadLeft(this.MaxLength, '0');
+							// 負の値は符号の後ろをゼロ埋めする
+							strValue += plngValue < 0 ? "-" + (-plngValue).ToString().PadLeft(this.MaxLength - 1, '0') : plngValue.ToString().PadLeft(this.MaxLength, '0');
 						}
 						else if (pblnDispComma)
 						{
