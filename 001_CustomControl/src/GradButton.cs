@@ -44,8 +44,8 @@ namespace CustomControl {
 		/// <summary>ボタンの状態。</summary>
 		private ButtonState pbtnState;
 
-		/// <summary>Reszieイベントの最新の値。</summary>
-		private EventArgs presizeEeventArgs;
+		/// <summary>Resizeイベントの最新の値。</summary>
+		private EventArgs presizeEventArgs;
 
 		#endregion
 
@@ -394,13 +394,13 @@ namespace CustomControl {
 
 		#endregion
 
-		#region DrawFoucusedButton
+		#region DrawFocusedButton
 
 		/// <summary>
 		/// フォーカスしているボタンを描画する。
 		/// </summary>
 		/// <param name="gr">描画に使用するGraphicsオブジェクトへの参照。</param>
-		private void DrawFoucusedButton(Graphics gr) {
+		private void DrawFocusedButton(Graphics gr) {
 
 			try {
 				this.DrawButton(gr, this.OnForcusColor, this.OnForcusGradColor);
@@ -470,7 +470,7 @@ namespace CustomControl {
 						if(this.Enabled == false)
 							this.DrawDisabledButton(gr);
 						else if(this.Focused == true)
-							this.DrawFoucusedButton(gr);
+							this.DrawFocusedButton(gr);
 						else
 							this.DrawNormalButton(gr);
 
@@ -724,9 +724,9 @@ namespace CustomControl {
 				// The field is only a flag that a redraw is pending. Idle is subscribed once for a
 				// whole burst of resizes, and the repaint waits until the message queue is empty,
 				// not once per size step.
-				if(presizeEeventArgs == null) {
+				if(presizeEventArgs == null) {
 
-					presizeEeventArgs = e;
+					presizeEventArgs = e;
 					Application.Idle += new EventHandler(OnIdleInvalidate);
 				}
 			}
@@ -749,10 +749,10 @@ namespace CustomControl {
 			
 				// The flag guard stops a second Idle event from invalidating again after the
 				// handler has already unsubscribed.
-				if(presizeEeventArgs != null) {
+				if(presizeEventArgs != null) {
 
 					this.Invalidate();
-					presizeEeventArgs = null;
+					presizeEventArgs = null;
 					// A new delegate instance still removes the subscription, because delegates
 					// compare equal when their target and method match.
 					Application.Idle -= new EventHandler(OnIdleInvalidate);
@@ -770,10 +770,10 @@ namespace CustomControl {
 		#region プロパティ
 
 		/// <summary>フォーカス状態のバックカラー。</summary>
-		private Color pclrForcus = Color.SkyBlue;
+		private Color pclrFocus = Color.SkyBlue;
 
 		/// <summary>フォーカス状態のグラデーションカラー。</summary>
-		private Color pclrForcusGrad = Color.White;
+		private Color pclrFocusGrad = Color.White;
 
 		/// <summary>マウスがボタンに乗っている時のバックカラー。</summary>
 		private Color pclrMouse = Color.SkyBlue;
@@ -798,11 +798,11 @@ namespace CustomControl {
 		public Color OnForcusColor {
 
 			get {
-				return this.pclrForcus;
+				return this.pclrFocus;
 			}
 
 			set {
-				this.pclrForcus = value;
+				this.pclrFocus = value;
 				this.Invalidate();
 			}
 		
@@ -821,11 +821,11 @@ namespace CustomControl {
 		public Color OnForcusGradColor {
 
 			get {
-				return this.pclrForcusGrad;
+				return this.pclrFocusGrad;
 			}
 
 			set {
-				this.pclrForcusGrad = value;
+				this.pclrFocusGrad = value;
 				this.Invalidate();
 			}
 		

@@ -1,4 +1,4 @@
-// GradPanel.Designer.cs
+// GradPanel.cs
 using System;
 using System.Drawing;
 using System.ComponentModel;
@@ -13,7 +13,7 @@ namespace CustomControl
 	{
 		private string ppanelTitleText = "";
 		private System.ComponentModel.IContainer components;
-		private System.EventArgs presizeEeventArgs;
+		private System.EventArgs presizeEventArgs;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -103,9 +103,9 @@ namespace CustomControl
 			try
 			{
 				base.OnResize(e);
-				if (presizeEeventArgs == null)
+				if (presizeEventArgs == null)
 				{
-					presizeEeventArgs = e;
+					presizeEventArgs = e;
 					Application.Idle += this.OnIdleInvalidate;
 				}
 			}
@@ -122,7 +122,7 @@ namespace CustomControl
 				if (e != null)
 				{
 					this.Invalidate();
-					presizeEeventArgs = null;
+					presizeEventArgs = null;
 					Application.Idle -= OnIdleInvalidate;
 				}
 			}

@@ -1,4 +1,4 @@
-// PhoneTextBox.Designer.cs
+// PhoneTextBox.cs
 using System;
 using System.ComponentModel;
 using System.Drawing;

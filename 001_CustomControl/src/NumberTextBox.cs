@@ -1,4 +1,4 @@
-// NumberTextBox.Designer.cs
+// NumberTextBox.cs
 using System;
 using System.ComponentModel;
 using System.Drawing;
