@@ -587,12 +587,12 @@ namespace DataAccess
     public class DbCommon
     {
         #region [Constructor]
-        public DbCommon(string strDBConnectSting, string strProviderName)
+        public DbCommon(string strDBConnectString, string strProviderName)
         {
 
             try
             {
-                pstrDbConn = strDBConnectSting;
+                pstrDbConn = strDBConnectString;
                 pstrProvNm = strProviderName;
 
                 // Throws here if the provider name is not registered, before any connection is
@@ -662,20 +662,17 @@ namespace DataAccess
         /// place. Errors are written to the console and not rethrown, so callers cannot tell
         /// success from failure by exceptions.
         /// </summary>
-        public void DbCompact(string strDBConnectSting, string AppPath)
+        public void DbCompact(string strDBConnectString, string AppPath)
         {
             try
             {
                 //Microsoft Jet and Replication Objects 2.6 Library
                 JetEngine dbEngine = new JetEngineClass();
 
-                string srcpath = strDBConnectSting;
-
-                string path = strDBConnectSting;
                 // Breaking the string into "key=value" pieces lets the data-source piece be found
                 // and swapped. For example, "Provider=P;DATA SOURCE=data.mdb;" splits into
                 // ["Provider=P", "DATA SOURCE=data.mdb", ""].
-                string[] tmpPath = path.Split(';');
+                string[] tmpPath = strDBConnectString.Split(';');
 
                 int dataSourceNum = tmpPath.Length;
                 for (int i = 0; i < tmpPath.Length; i++)
@@ -734,7 +731,7 @@ namespace DataAccess
                 {
                 }
 
-                dbEngine.CompactDatabase(srcpath, destinationPath);
+                dbEngine.CompactDatabase(strDBConnectString, destinationPath);
 
                 // The current file is copied to "_Old" before it is overwritten. The order
                 // matters: swapping these two copies would lose the previous data instead of
@@ -756,7 +753,7 @@ namespace DataAccess
         #endregion
 
         #region [Property]
-        public string DbConnectionSting
+        public string DbConnectionString
         {
             get { return pstrDbConn; }
             private set { pstrDbConn = value; }

@@ -77,7 +77,7 @@ namespace DataAccess
         /// 指定された名称で抽出する
         /// </summary>
         /// <returns>対象テーブル</returns>
-        public DataTable GetSpecificJyoinList()
+        public DataTable GetSpecificJoinList()
         {
 
             try
@@ -127,7 +127,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="SheetName">項目名称</param>
         /// <returns>対象テーブル</returns>
-        public DataTable GetSpecificMasterJyoinList(string SheetName, Division Div)
+        public DataTable GetSpecificMasterJoinList(string SheetName, Division Div)
         {
 
             try
@@ -420,7 +420,7 @@ namespace DataAccess
         }
 
         /// <summary>
-        /// Selects which M_Reration flag filters the mapped fields in GetSpecificMasterJyoinList;
+        /// Selects which M_Reration flag filters the mapped fields in GetSpecificMasterJoinList;
         /// GAME_MEMBER has no case there and uses CompeData.
         /// </summary>
         public enum Division : int

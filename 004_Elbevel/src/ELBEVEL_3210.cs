@@ -730,7 +730,7 @@ namespace Elbevel
                     DataGridView dt = (DataGridView)this.tcSheet.TabPages[iSheetNo].Controls[GetSheetName(sheetName)];
                     dt.AutoGenerateColumns = true;
                     //--- 表示のシート名の結合情報取得 ---
-                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.GAME);
+                    DataTable dtTReration = pdbTReration.GetSpecificMasterJoinList(sheetName, TReration.Division.GAME);
                     if (dtTReration.Rows.Count != 0)
                     {
                         // Looks for the mapping row whose FieldName is the unique key GAME_NAME.
@@ -871,7 +871,7 @@ namespace Elbevel
                     //--- データグリッドビューの取得 ---
                     DataGridView dt = (DataGridView)this.tcSheet.TabPages[iSheetNo].Controls[GetSheetName(sheetName)];
                     //--- 表示のシート名の結合情報取得 ---
-                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.BILONG);
+                    DataTable dtTReration = pdbTReration.GetSpecificMasterJoinList(sheetName, TReration.Division.BILONG);
                     if (dtTReration.Rows.Count != 0)
                     {
                         int MyCnt = -1;
@@ -994,7 +994,7 @@ namespace Elbevel
                     //--- データグリッドビューの取得 ---
                     DataGridView dt = (DataGridView)this.tcSheet.TabPages[iSheetNo].Controls[GetSheetName(sheetName)];
                     //--- 表示のシート名の結合情報取得 ---
-                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.MEMBER);
+                    DataTable dtTReration = pdbTReration.GetSpecificMasterJoinList(sheetName, TReration.Division.MEMBER);
                     if (dtTReration.Rows.Count != 0)
                     {
                         // Both the team NAME and the player NAME must be mapped on this sheet,
@@ -1155,7 +1155,7 @@ namespace Elbevel
                     //--- データグリッドビューの取得 ---
                     DataGridView dt = (DataGridView)this.tcSheet.TabPages[iSheetNo].Controls[GetSheetName(sheetName)];
                     //--- 表示のシート名の結合情報取得 ---
-                    DataTable dtTReration = pdbTReration.GetSpecificMasterJyoinList(sheetName, TReration.Division.GAME_MEMBER);
+                    DataTable dtTReration = pdbTReration.GetSpecificMasterJoinList(sheetName, TReration.Division.GAME_MEMBER);
                     if (dtTReration.Rows.Count != 0)
                     {
                         int MyCnt = 0;

@@ -225,7 +225,7 @@ namespace Elbevel
                     TabAdd(i, dtSheet.Rows[i]["SheetName"].ToString());
                 }
                 //データ取得
-                pdtTReration = pdbTReration.GetSpecificJyoinList();
+                pdtTReration = pdbTReration.GetSpecificJoinList();
 
                 // A blank FldNo becomes 0 so every row has a numeric field number before display
                 // and save; 0 is what the save path also writes for a row with no selection.

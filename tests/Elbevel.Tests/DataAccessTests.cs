@@ -76,7 +76,7 @@ namespace Elbevel.Tests
             string dir = Environment.CurrentDirectory;
             new MCompe(db).GetSpecificList();
 
-            db.DbCompact(db.DbConnectionSting, dir);
+            db.DbCompact(db.DbConnectionString, dir);
 
             Assert.True(File.Exists(Path.Combine(dir, "Elbevel_Old.db")));
             Assert.False(File.Exists(Path.Combine(dir, "Elbevel_New.db")));
