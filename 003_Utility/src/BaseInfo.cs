@@ -15,7 +15,7 @@ namespace Utility
         {
             try
             {
-                ConnectionStringSettings citem = ConfigurationManager.ConnectionStrings["DBINFO"] as ConnectionStringSettings;
+                ConnectionStringSettings citem = ConfigurationManager.ConnectionStrings["DBINFO"];
                 pstrDbConn = DecryptionCode(citem.ConnectionString);
                 pstrProvNm = DecryptionCode(citem.ProviderName);
             }
@@ -94,7 +94,7 @@ namespace Utility
 
 
 
-        public string DbConnectionSting
+        public string DbConnectionString
         {
             get { return pstrDbConn; }
             private set { pstrDbConn = value; }

@@ -37,7 +37,7 @@ namespace Utility
 			}
 		}
 
-		public static string GetBiteSubstring( string strText, int index, int length )
+		public static string GetByteSubstring( string strText, int index, int length )
 		{
 			try
 			{
@@ -203,9 +203,9 @@ namespace Utility
 		{
 			try
 			{
-				string month_day1 = ((int)DateTime.Parse(TargetDate.ToString("yyyy/MM/01")).DayOfWeek).ToString("d");
+				int month_day1 = (int)DateTime.Parse(TargetDate.ToString("yyyy/MM/01")).DayOfWeek;
 
-				int value = (int.Parse( ((int)day).ToString("d") ) + 8 - ( int.Parse( month_day1 )+1 ) )% 7 + 1;
+				int value = ((int)day + 8 - ( month_day1+1 ) )% 7 + 1;
 
 				value += (week - 1) * 7;
 
@@ -308,7 +308,7 @@ namespace Utility
 		{
 			try
 			{
-				int YamaHight   = 0;	// 山の世代数
+				int YamaHeight   = 0;	// 山の世代数
 				int YamaMaxCnt	= 0;	// 山の個数
 
 				// 山のサイズを決める
@@ -319,17 +319,17 @@ namespace Utility
 					while ( iCnt > 1)
 					{
 						iCnt = (iCnt+1) / 2;
-						YamaHight += 1;
+						YamaHeight += 1;
 					}
-					YamaMaxCnt  = 1 << (YamaHight-1);
+					YamaMaxCnt  = 1 << (YamaHeight-1);
 				}
 				else
 				{
 					YamaMaxCnt = 1;
-					YamaHight = 1;
+					YamaHeight = 1;
 				}
 
-				int[,] iYama = new int[YamaHight+1, YamaMaxCnt+1];
+				int[,] iYama = new int[YamaHeight+1, YamaMaxCnt+1];
 
 				if ( Cnt < 1 )
 				{
@@ -338,7 +338,7 @@ namespace Utility
 
 				int IdxYamaCnt;
 
-				iYama[0,0] = YamaHight;
+				iYama[0,0] = YamaHeight;
 				iYama[1,1] = Cnt;
 				iYama[1,0] = 1;
 			

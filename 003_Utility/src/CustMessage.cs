@@ -7,19 +7,19 @@ namespace Utility
 	{
 		private IWin32Window piwwOwner;
 	
-		private string pstrTitel;
+		private string pstrTitle;
 		private string pstrMessText;
 		private MessageBoxButtons pmbbButton;
 		private MessageBoxIcon pmbiIcon;
 		private MessageBoxDefaultButton pmbdbButton;
 
 		//基本
-		public CustMessage( IWin32Window owner, string titel )
+		public CustMessage( IWin32Window owner, string title )
 		{
 			try
 			{
 				piwwOwner = owner;
-				pstrTitel = titel;
+				pstrTitle = title;
 			}
 			catch(Exception e)
 			{
@@ -252,7 +252,7 @@ namespace Utility
 		{
 			try
 			{
-				return MessageBox.Show( piwwOwner, pstrMessText, pstrTitel, pmbbButton, pmbiIcon, pmbdbButton );
+				return MessageBox.Show( piwwOwner, pstrMessText, pstrTitle, pmbbButton, pmbiIcon, pmbdbButton );
 			}
 			catch(Exception e)
 			{
@@ -266,7 +266,7 @@ namespace Utility
 			{
 				CreateMessage( iMessId );
 
-				return MessageBox.Show( piwwOwner, pstrMessText, pstrTitel, pmbbButton, pmbiIcon, pmbdbButton );
+				return MessageBox.Show( piwwOwner, pstrMessText, pstrTitle, pmbbButton, pmbiIcon, pmbdbButton );
 			}
 			catch(Exception e)
 			{
@@ -280,7 +280,7 @@ namespace Utility
 				CreateMessage( iMessId );
 				pstrMessText = strAddMess + pstrMessText;
 
-				return MessageBox.Show( piwwOwner, pstrMessText, pstrTitel, pmbbButton, pmbiIcon, pmbdbButton );
+				return MessageBox.Show( piwwOwner, pstrMessText, pstrTitle, pmbbButton, pmbiIcon, pmbdbButton );
 			}
 			catch(Exception e)
 			{
@@ -295,7 +295,7 @@ namespace Utility
 				CreateMessage( iMessId );
 				pstrMessText = pstrMessText.Replace(strReplace,strMess);
 
-				return MessageBox.Show( piwwOwner, pstrMessText, pstrTitel, pmbbButton, pmbiIcon, pmbdbButton );
+				return MessageBox.Show( piwwOwner, pstrMessText, pstrTitle, pmbbButton, pmbiIcon, pmbdbButton );
 			}
 			catch(Exception e)
 			{
@@ -307,8 +307,8 @@ namespace Utility
 		//CAPTION
 		public string Title
 		{
-			get{ return pstrTitel; }
-			set{ pstrTitel = value; }
+			get{ return pstrTitle; }
+			set{ pstrTitle = value; }
 		}
 
 		//メッセージ

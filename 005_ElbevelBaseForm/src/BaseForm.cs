@@ -377,7 +377,7 @@ namespace ElbevelBaseForm
                 //メッセージクラスインスタンス作成
                 this.utyMess = new CustMessage(this, this.Text);
                 //DB関連クラス
-                dbComm = new DbCommon(utyBInfo.DbConnectionSting, utyBInfo.DbProviderName);
+                dbComm = new DbCommon(utyBInfo.DbConnectionString, utyBInfo.DbProviderName);
             }
             catch (Exception ex)
             {
@@ -390,7 +390,7 @@ namespace ElbevelBaseForm
         protected void DBCompact()
         {
             // dbComm and utyBInfo are null until CreateCommonInstance has run.
-            dbComm.DbCompact(utyBInfo.DbConnectionSting, Application.StartupPath);
+            dbComm.DbCompact(utyBInfo.DbConnectionString, Application.StartupPath);
         }
         #endregion  //共有プロパティ
 

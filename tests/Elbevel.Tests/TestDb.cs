@@ -21,7 +21,7 @@ namespace Elbevel.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elbevel.db"), Path.Combine(dir, "Elbevel.db"));
             Environment.CurrentDirectory = dir;
             BaseInfo info = new BaseInfo();
-            return new DbCommon(info.DbConnectionSting, info.DbProviderName);
+            return new DbCommon(info.DbConnectionString, info.DbProviderName);
         }
     }
 }
