@@ -47,8 +47,8 @@ namespace ElbevelBaseForm
 
         //定数
         public const string DefMaxDate = "2100/12/31";        //デフォルト最大日付
-        public const string ComboDmmyCol = "SYSDMMYALL";      //コンボボックス・コード：ALL
-        public const string ComboDmmyNm = "ALL";              //コンボボックス・表示文字：ALL
+        public const string ComboDummyCol = "SYSDMMYALL";      //コンボボックス・コード：ALL
+        public const string ComboDummyNm = "ALL";              //コンボボックス・表示文字：ALL
         /// <summary>
         /// KeyCheck expects these three characters 11 places before the end position of the user
         /// id.
@@ -603,14 +603,14 @@ namespace ElbevelBaseForm
                 // Example: 10 rows with the last three blank give intMax 7, so moves stay within
                 // rows 0 to 6.
                 int intMax = dgv.RowCount;
-                int intTagetCol = 0;
+                int intTargetCol = 0;
 
                 //移動先がデータなしエリアかどうか
                 for (int intC = 0; intC < dgv.ColumnCount - 1; intC++)
                 {
                     if (dgv.Columns[intC].Visible == true)
                     {
-                        intTagetCol = intC;
+                        intTargetCol = intC;
                         break;
                     }
                 }
@@ -619,15 +619,15 @@ namespace ElbevelBaseForm
                 // remain.
                 while (true)
                 {
-                    if (dgv[intTagetCol, intMax - 1].Value == null)
+                    if (dgv[intTargetCol, intMax - 1].Value == null)
                     {
                         intMax--;
                     }
-                    else if (string.IsNullOrEmpty(dgv[intTagetCol, intMax - 1].Value.ToString()))
+                    else if (string.IsNullOrEmpty(dgv[intTargetCol, intMax - 1].Value.ToString()))
                     {
                         intMax--;
                     }
-                    else if (dgv[intTagetCol, intMax - 1].Value.ToString().Trim() == "")
+                    else if (dgv[intTargetCol, intMax - 1].Value.ToString().Trim() == "")
                     {
                         intMax--;
                     }
@@ -699,16 +699,16 @@ namespace ElbevelBaseForm
 
         protected void RowMove(DataGridView dgv, MoveRow Mov)
         {
-            const int iCounst = 1;
+            const int iMoveCount = 1;
 
             // UP passes -1 and DOWN +1. Any other value does nothing.
             switch (Mov)
             {
                 case MoveRow.UP:
-                    RowMove(dgv, -1 * iCounst);
+                    RowMove(dgv, -1 * iMoveCount);
                     break;
                 case MoveRow.DOWN:
-                    RowMove(dgv, 1 * iCounst);
+                    RowMove(dgv, 1 * iMoveCount);
                     break;
                 default:
                     break;
@@ -880,7 +880,7 @@ namespace ElbevelBaseForm
         /// <returns>Image型オブジェクト</returns>
         public Image GetBackImageNo(int no)
         {
-            Image wkImag;
+            Image wkImage;
 
             try
             {
@@ -891,29 +891,29 @@ namespace ElbevelBaseForm
                     case 1:
                         {
                             //ブルー√　=>　Blue.
-                            wkImag = ElbevelBaseForm.Properties.Resources.sc02_bg;
+                            wkImage = ElbevelBaseForm.Properties.Resources.sc02_bg;
                             break;
                         }
                     case 2:
                         {
                             //レッド√　=>　Red.
-                            wkImag = ElbevelBaseForm.Properties.Resources.u003bcg;
+                            wkImage = ElbevelBaseForm.Properties.Resources.u003bcg;
                             break;
                         }
                     case 3:
                         {
                             //イエロー√　=>　Yellow.
-                            wkImag = ElbevelBaseForm.Properties.Resources.u005bcg;
+                            wkImage = ElbevelBaseForm.Properties.Resources.u005bcg;
                             break;
                         }
                     default:
                         {
                             //無し
-                            wkImag = null;
+                            wkImage = null;
                             break;
                         }
                 }
-                return wkImag;
+                return wkImage;
             }
             catch (Exception ex)
             {
