@@ -205,8 +205,8 @@ namespace Elbevel
           // already has a code.
           using (ELBEVEL_3110 frmRgt = new ELBEVEL_3110())
           {
-            frmRgt.BlongCode = strCode;
-            frmRgt.BlongName = strName;
+            frmRgt.BilongCode = strCode;
+            frmRgt.BilongName = strName;
             frmRgt.ShowDialog();
           }
         }

@@ -18,8 +18,8 @@ namespace Elbevel
     DataTable dtMMember;
     Boolean   WriteFlg = false;
     long      MaxCode = 0;
-    string    strBlongCode = "";
-    string    strBlongName = "";
+    string    strBilongCode = "";
+    string    strBilongName = "";
 
     #endregion
 
@@ -31,19 +31,19 @@ namespace Elbevel
     /// <summary>
     /// 所属コード
     /// </summary>
-    public string BlongCode
+    public string BilongCode
     {
-      get { return strBlongCode; }
-      set { strBlongCode = value; }
+      get { return strBilongCode; }
+      set { strBilongCode = value; }
     }
 
     /// <summary>
     /// 所属名称
     /// </summary>
-    public string BlongName
+    public string BilongName
     {
-      get { return strBlongName; }
-      set { strBlongName = value; }
+      get { return strBilongName; }
+      set { strBilongName = value; }
     }
 
     private void ELBEVEL_3110_Load(object sender, EventArgs e)
@@ -52,7 +52,7 @@ namespace Elbevel
       {
         // 画面ロードイベント
 
-        this.Text = this.Text + this.Tag + "（" + this.BlongName + "）";
+        this.Text = this.Text + this.Tag + "（" + this.BilongName + "）";
         //共通クラスインスタンス化クラス生成
         base.CreateCommonInstance();
         pdbMMember = new DataAccess.MMember(dbComm);
@@ -209,7 +209,7 @@ namespace Elbevel
             this.MaxCode++;
             this.dgvMember.Rows[this.dgvMember.NewRowIndex - 1].Cells["col_Code"].Value = this.MaxCode.ToString().PadLeft(8, '0');
             this.dgvMember.Rows[this.dgvMember.NewRowIndex - 1].Cells["col_ORDER"].Value = this.dgvMember.NewRowIndex;
-            this.dgvMember.Rows[this.dgvMember.NewRowIndex - 1].Cells["col_BCode"].Value = this.BlongCode;
+            this.dgvMember.Rows[this.dgvMember.NewRowIndex - 1].Cells["col_BCode"].Value = this.BilongCode;
           }
         }
       }
@@ -328,7 +328,7 @@ namespace Elbevel
         }
 
         // データの取得
-        dtMMember = pdbMMember.GetSpecificList(this.BlongCode);
+        dtMMember = pdbMMember.GetSpecificList(this.BilongCode);
 
         // データビューグリッドビューにデータを渡す
         dgvMember.DataSource = dtMMember;

@@ -462,7 +462,7 @@ namespace Elbevel
                 // The previous path is split at its last backslash to reopen the dialog in that
                 // folder. A path without a backslash, or with one only at index 0, opens the
                 // dialog with no preset.
-                if (GetfileName(DirName, iFileName, out fileName))
+                if (GetFileName(DirName, iFileName, out fileName))
                 {
                     //--- ファイル名を表示に設定 ---
                     tbFileName.Text = fileName;
@@ -758,7 +758,7 @@ namespace Elbevel
                                 }
                                 pd.Value += 1;
                                 //--- 更新フラグ ---
-                                bool UpdataFlg = false;
+                                bool UpdateFlg = false;
                                 //--- 重複キー確認 ---
                                 for (int iMGameNo = 0; iMGameNo < dtMGame.Rows.Count; iMGameNo++)
                                 {
@@ -781,13 +781,13 @@ namespace Elbevel
                                                 drMGame[dtTReration.Rows[iTableDtNo]["FieldName"].ToString()] = dt.Rows[iRowNo].Cells[dtTReration.Rows[iTableDtNo]["NAME"].ToString()].Value.ToString();
                                             }
                                         }
-                                        UpdataFlg = true;
+                                        UpdateFlg = true;
                                         //--- 一致したらループ終了 ---
                                         break;
                                     }
 
                                 }
-                                if (!UpdataFlg)
+                                if (!UpdateFlg)
                                 {
                                     //--- 試合コードの採番 ---
                                     this.MaxCode += 1;
@@ -897,7 +897,7 @@ namespace Elbevel
                                 }
                                 pd.Value += 1;
                                 //--- 更新フラグ ---
-                                bool UpdataFlg = false;
+                                bool UpdateFlg = false;
                                 //--- 重複キー確認 ---
                                 for (int iMBilongNo = 0; iMBilongNo < dtMBilong.Rows.Count; iMBilongNo++)
                                 {
@@ -911,13 +911,13 @@ namespace Elbevel
                                             //--- テーブルカラム分の更新 ---
                                             drMBilong[dtTReration.Rows[iTableDtNo]["FieldName"].ToString()] = dt.Rows[iRowNo].Cells[dtTReration.Rows[iTableDtNo]["NAME"].ToString()].Value.ToString();
                                         }
-                                        UpdataFlg = true;
+                                        UpdateFlg = true;
                                         //--- 一致したらループ終了 ---
                                         break;
                                     }
 
                                 }
-                                if (!UpdataFlg)
+                                if (!UpdateFlg)
                                 {
                                     //--- 所属コードの採番 ---
                                     this.MaxCode += 1;
@@ -1052,7 +1052,7 @@ namespace Elbevel
                                 if (BilongCode != "")
                                 {
                                     //--- 更新フラグ ---
-                                    bool UpdataFlg = false;
+                                    bool UpdateFlg = false;
                                     //--- 重複キー確認 ---
                                     for (int iMMemberNo = 0; iMMemberNo < dtMMember.Rows.Count; iMMemberNo++)
                                     {
@@ -1074,12 +1074,12 @@ namespace Elbevel
                                                 }
                                             }
                                             pdbMMember.Regist(drMMember, DbAccessMode.Modified);
-                                            UpdataFlg = true;
+                                            UpdateFlg = true;
                                             //--- 一致したらループ終了 ---
                                             break;
                                         }
                                     }
-                                    if (!UpdataFlg)
+                                    if (!UpdateFlg)
                                     {
                                         //--- 選手コードの採番 ---
                                         this.MaxCode += 1;
@@ -1218,7 +1218,7 @@ namespace Elbevel
                                 if ((!string.IsNullOrEmpty(CellValue1)) && (!string.IsNullOrEmpty(CellValue2)) && (!string.IsNullOrEmpty(CellValue3)))
                                 {
                                     //--- 更新フラグ ---
-                                    bool UpdataFlg = false;
+                                    bool UpdateFlg = false;
                                     //--- 重複キー確認 ---
                                     for (int iTCompeNo = 0; iTCompeNo < dtTCompe.Rows.Count; iTCompeNo++)
                                     {
@@ -1227,7 +1227,7 @@ namespace Elbevel
                                             && (dtTCompe.Rows[iTCompeNo][KeyName[2]].ToString() == CellValue3))
                                         {
                                             //--- 更新フラグON ---
-                                            UpdataFlg = true;
+                                            UpdateFlg = true;
                                             // An existing entry is rewritten only when its
                                             // BIRTH_AGE differs from the sheet value. An empty
                                             // cell clears it to DBNull.
@@ -1249,7 +1249,7 @@ namespace Elbevel
                                             break;
                                         }
                                     }
-                                    if (!UpdataFlg)
+                                    if (!UpdateFlg)
                                     {
                                         //--- 出場試合番号の採番 ---
                                         this.MaxCode += 1;
@@ -1474,7 +1474,7 @@ namespace Elbevel
         /// <param name="iFileName"></param>
         /// <param name="oFileName"></param>
         /// <returns></returns>
-        private bool GetfileName(string DirName, string iFileName, out string oFileName)
+        private bool GetFileName(string DirName, string iFileName, out string oFileName)
         {
             try
             {

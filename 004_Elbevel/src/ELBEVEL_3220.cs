@@ -109,7 +109,7 @@ namespace Elbevel
         {
             try
             {
-                TabSeetDisp();
+                TabSheetDisp();
             }
             catch (Exception Err)
             {
@@ -237,10 +237,10 @@ namespace Elbevel
                     }
                 }
                 // The grid starts on tabPage1, which TabAdd renamed to the first sheet, so the
-                // first TabSeetDisp sees no page change and leaves the grid in place.
+                // first TabSheetDisp sees no page change and leaves the grid in place.
                 bkTabPage = tabPage1;
 
-                TabSeetDisp();
+                TabSheetDisp();
             }
             catch (Exception Err)
             {
@@ -297,7 +297,7 @@ namespace Elbevel
         //--------------------------------------------------------------
         // データ絞込み
         //--------------------------------------------------------------
-        private void TabSeetDisp()
+        private void TabSheetDisp()
         {
             try
             {
@@ -388,7 +388,7 @@ namespace Elbevel
         //--------------------------------------------------------------
         // ファイル名取得
         //--------------------------------------------------------------
-        private Boolean GetfileName(string DirName, string iFileName, out string oFileName)
+        private Boolean GetFileName(string DirName, string iFileName, out string oFileName)
         {
             try
             {

@@ -33,18 +33,18 @@ namespace Elbevel
             this.btnAllSelectSet = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.checkBox2 = new System.Windows.Forms.CheckBox();
-            this.cbxSheed = new System.Windows.Forms.CheckBox();
+            this.cbxSeed = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
             this.rbtnAgeOld = new System.Windows.Forms.RadioButton();
-            this.rbtnAgeYang = new System.Windows.Forms.RadioButton();
-            this.rbtnAuro = new System.Windows.Forms.RadioButton();
+            this.rbtnAgeYoung = new System.Windows.Forms.RadioButton();
+            this.rbtnAuto = new System.Windows.Forms.RadioButton();
             this.btnReSort = new System.Windows.Forms.Button();
             this.dgvGame = new System.Windows.Forms.DataGridView();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.rbtnLandscape = new System.Windows.Forms.RadioButton();
-            this.rbtnProtlateMirrorNo = new System.Windows.Forms.RadioButton();
-            this.rbtnProtlateMirror = new System.Windows.Forms.RadioButton();
-            this.rbtnProtlate = new System.Windows.Forms.RadioButton();
+            this.rbtnPortraitMirrorNo = new System.Windows.Forms.RadioButton();
+            this.rbtnPortraitMirror = new System.Windows.Forms.RadioButton();
+            this.rbtnPortrait = new System.Windows.Forms.RadioButton();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.rbtnB5 = new System.Windows.Forms.RadioButton();
             this.rbtnA4 = new System.Windows.Forms.RadioButton();
@@ -144,11 +144,11 @@ namespace Elbevel
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.checkBox2);
-            this.groupBox1.Controls.Add(this.cbxSheed);
+            this.groupBox1.Controls.Add(this.cbxSeed);
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Controls.Add(this.rbtnAgeOld);
-            this.groupBox1.Controls.Add(this.rbtnAgeYang);
-            this.groupBox1.Controls.Add(this.rbtnAuro);
+            this.groupBox1.Controls.Add(this.rbtnAgeYoung);
+            this.groupBox1.Controls.Add(this.rbtnAuto);
             this.groupBox1.Controls.Add(this.btnReSort);
             this.groupBox1.Location = new System.Drawing.Point(374, 182);
             this.groupBox1.Name = "groupBox1";
@@ -168,18 +168,18 @@ namespace Elbevel
             this.checkBox2.UseVisualStyleBackColor = true;
             this.checkBox2.Visible = false;
             // 
-            // cbxSheed
+            // cbxSeed
             // 
-            this.cbxSheed.AutoSize = true;
-            this.cbxSheed.Checked = true;
-            this.cbxSheed.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbxSheed.Location = new System.Drawing.Point(16, 196);
-            this.cbxSheed.Name = "cbxSheed";
-            this.cbxSheed.Size = new System.Drawing.Size(107, 20);
-            this.cbxSheed.TabIndex = 104;
-            this.cbxSheed.Text = "シード考慮";
-            this.cbxSheed.UseVisualStyleBackColor = true;
-            this.cbxSheed.Visible = false;
+            this.cbxSeed.AutoSize = true;
+            this.cbxSeed.Checked = true;
+            this.cbxSeed.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.cbxSeed.Location = new System.Drawing.Point(16, 196);
+            this.cbxSeed.Name = "cbxSeed";
+            this.cbxSeed.Size = new System.Drawing.Size(107, 20);
+            this.cbxSeed.TabIndex = 104;
+            this.cbxSeed.Text = "シード考慮";
+            this.cbxSeed.UseVisualStyleBackColor = true;
+            this.cbxSeed.Visible = false;
             // 
             // label1
             // 
@@ -202,27 +202,27 @@ namespace Elbevel
             this.rbtnAgeOld.Text = "年齢降順";
             this.rbtnAgeOld.UseVisualStyleBackColor = true;
             // 
-            // rbtnAgeYang
+            // rbtnAgeYoung
             // 
-            this.rbtnAgeYang.AutoSize = true;
-            this.rbtnAgeYang.Location = new System.Drawing.Point(16, 108);
-            this.rbtnAgeYang.Name = "rbtnAgeYang";
-            this.rbtnAgeYang.Size = new System.Drawing.Size(90, 20);
-            this.rbtnAgeYang.TabIndex = 118;
-            this.rbtnAgeYang.Text = "年齢昇順";
-            this.rbtnAgeYang.UseVisualStyleBackColor = true;
+            this.rbtnAgeYoung.AutoSize = true;
+            this.rbtnAgeYoung.Location = new System.Drawing.Point(16, 108);
+            this.rbtnAgeYoung.Name = "rbtnAgeYoung";
+            this.rbtnAgeYoung.Size = new System.Drawing.Size(90, 20);
+            this.rbtnAgeYoung.TabIndex = 118;
+            this.rbtnAgeYoung.Text = "年齢昇順";
+            this.rbtnAgeYoung.UseVisualStyleBackColor = true;
             // 
-            // rbtnAuro
+            // rbtnAuto
             // 
-            this.rbtnAuro.AutoSize = true;
-            this.rbtnAuro.Checked = true;
-            this.rbtnAuro.Location = new System.Drawing.Point(18, 73);
-            this.rbtnAuro.Name = "rbtnAuro";
-            this.rbtnAuro.Size = new System.Drawing.Size(58, 20);
-            this.rbtnAuro.TabIndex = 117;
-            this.rbtnAuro.TabStop = true;
-            this.rbtnAuro.Text = "自動";
-            this.rbtnAuro.UseVisualStyleBackColor = true;
+            this.rbtnAuto.AutoSize = true;
+            this.rbtnAuto.Checked = true;
+            this.rbtnAuto.Location = new System.Drawing.Point(18, 73);
+            this.rbtnAuto.Name = "rbtnAuto";
+            this.rbtnAuto.Size = new System.Drawing.Size(58, 20);
+            this.rbtnAuto.TabIndex = 117;
+            this.rbtnAuto.TabStop = true;
+            this.rbtnAuto.Text = "自動";
+            this.rbtnAuto.UseVisualStyleBackColor = true;
             // 
             // btnReSort
             // 
@@ -259,9 +259,9 @@ namespace Elbevel
             // 
             this.groupBox4.BackColor = System.Drawing.Color.Transparent;
             this.groupBox4.Controls.Add(this.rbtnLandscape);
-            this.groupBox4.Controls.Add(this.rbtnProtlateMirrorNo);
-            this.groupBox4.Controls.Add(this.rbtnProtlateMirror);
-            this.groupBox4.Controls.Add(this.rbtnProtlate);
+            this.groupBox4.Controls.Add(this.rbtnPortraitMirrorNo);
+            this.groupBox4.Controls.Add(this.rbtnPortraitMirror);
+            this.groupBox4.Controls.Add(this.rbtnPortrait);
             this.groupBox4.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox4.Location = new System.Drawing.Point(551, 40);
             this.groupBox4.Name = "groupBox4";
@@ -281,40 +281,40 @@ namespace Elbevel
             this.rbtnLandscape.Text = "横長";
             this.rbtnLandscape.UseVisualStyleBackColor = true;
             // 
-            // rbtnProtlateMirrorNo
+            // rbtnPortraitMirrorNo
             // 
-            this.rbtnProtlateMirrorNo.AutoSize = true;
-            this.rbtnProtlateMirrorNo.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rbtnProtlateMirrorNo.Location = new System.Drawing.Point(26, 114);
-            this.rbtnProtlateMirrorNo.Name = "rbtnProtlateMirrorNo";
-            this.rbtnProtlateMirrorNo.Size = new System.Drawing.Size(234, 20);
-            this.rbtnProtlateMirrorNo.TabIndex = 122;
-            this.rbtnProtlateMirrorNo.Text = "縦長向い合せ、No上から下へ";
-            this.rbtnProtlateMirrorNo.UseVisualStyleBackColor = true;
+            this.rbtnPortraitMirrorNo.AutoSize = true;
+            this.rbtnPortraitMirrorNo.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rbtnPortraitMirrorNo.Location = new System.Drawing.Point(26, 114);
+            this.rbtnPortraitMirrorNo.Name = "rbtnPortraitMirrorNo";
+            this.rbtnPortraitMirrorNo.Size = new System.Drawing.Size(234, 20);
+            this.rbtnPortraitMirrorNo.TabIndex = 122;
+            this.rbtnPortraitMirrorNo.Text = "縦長向い合せ、No上から下へ";
+            this.rbtnPortraitMirrorNo.UseVisualStyleBackColor = true;
             // 
-            // rbtnProtlateMirror
+            // rbtnPortraitMirror
             // 
-            this.rbtnProtlateMirror.AutoSize = true;
-            this.rbtnProtlateMirror.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rbtnProtlateMirror.Location = new System.Drawing.Point(26, 74);
-            this.rbtnProtlateMirror.Name = "rbtnProtlateMirror";
-            this.rbtnProtlateMirror.Size = new System.Drawing.Size(122, 20);
-            this.rbtnProtlateMirror.TabIndex = 121;
-            this.rbtnProtlateMirror.Text = "縦長向い合せ";
-            this.rbtnProtlateMirror.UseVisualStyleBackColor = true;
+            this.rbtnPortraitMirror.AutoSize = true;
+            this.rbtnPortraitMirror.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rbtnPortraitMirror.Location = new System.Drawing.Point(26, 74);
+            this.rbtnPortraitMirror.Name = "rbtnPortraitMirror";
+            this.rbtnPortraitMirror.Size = new System.Drawing.Size(122, 20);
+            this.rbtnPortraitMirror.TabIndex = 121;
+            this.rbtnPortraitMirror.Text = "縦長向い合せ";
+            this.rbtnPortraitMirror.UseVisualStyleBackColor = true;
             // 
-            // rbtnProtlate
+            // rbtnPortrait
             // 
-            this.rbtnProtlate.AutoSize = true;
-            this.rbtnProtlate.Checked = true;
-            this.rbtnProtlate.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rbtnProtlate.Location = new System.Drawing.Point(28, 34);
-            this.rbtnProtlate.Name = "rbtnProtlate";
-            this.rbtnProtlate.Size = new System.Drawing.Size(138, 20);
-            this.rbtnProtlate.TabIndex = 120;
-            this.rbtnProtlate.TabStop = true;
-            this.rbtnProtlate.Text = "縦長右向きのみ";
-            this.rbtnProtlate.UseVisualStyleBackColor = true;
+            this.rbtnPortrait.AutoSize = true;
+            this.rbtnPortrait.Checked = true;
+            this.rbtnPortrait.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rbtnPortrait.Location = new System.Drawing.Point(28, 34);
+            this.rbtnPortrait.Name = "rbtnPortrait";
+            this.rbtnPortrait.Size = new System.Drawing.Size(138, 20);
+            this.rbtnPortrait.TabIndex = 120;
+            this.rbtnPortrait.TabStop = true;
+            this.rbtnPortrait.Text = "縦長右向きのみ";
+            this.rbtnPortrait.UseVisualStyleBackColor = true;
             // 
             // groupBox5
             // 
@@ -432,17 +432,17 @@ namespace Elbevel
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.RadioButton rbtnAgeOld;
-        private System.Windows.Forms.RadioButton rbtnAgeYang;
-        private System.Windows.Forms.RadioButton rbtnAuro;
+        private System.Windows.Forms.RadioButton rbtnAgeYoung;
+        private System.Windows.Forms.RadioButton rbtnAuto;
         private System.Windows.Forms.Button btnReSort;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.RadioButton rbtnLandscape;
-        private System.Windows.Forms.RadioButton rbtnProtlateMirrorNo;
-        private System.Windows.Forms.RadioButton rbtnProtlateMirror;
-        private System.Windows.Forms.RadioButton rbtnProtlate;
+        private System.Windows.Forms.RadioButton rbtnPortraitMirrorNo;
+        private System.Windows.Forms.RadioButton rbtnPortraitMirror;
+        private System.Windows.Forms.RadioButton rbtnPortrait;
         private System.Windows.Forms.CheckBox checkBox2;
-        private System.Windows.Forms.CheckBox cbxSheed;
+        private System.Windows.Forms.CheckBox cbxSeed;
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.RadioButton rbtnB5;
         private System.Windows.Forms.RadioButton rbtnA4;

@@ -362,7 +362,7 @@ namespace Elbevel
                 string str = "";
                 // Only the two age buttons set str. Automatic mode leaves it empty in the progress
                 // message.
-                if (this.rbtnAgeYang.Checked)
+                if (this.rbtnAgeYoung.Checked)
                 {
                     str = "年齢の若いものより";
                 }
@@ -391,10 +391,10 @@ namespace Elbevel
                         // updates.
                         if (Prog.Canceled)
                             break;
-                        if (this.rbtnAuro.Checked)
+                        if (this.rbtnAuto.Checked)
                         {
                             // シード考慮
-                            DataTable dtref = pdbTCompe.GetSpecificSortList(this.CompeCode, dgvGame["col_GameName", ii].Value.ToString(), cbxSheed.Checked);
+                            DataTable dtref = pdbTCompe.GetSpecificSortList(this.CompeCode, dgvGame["col_GameName", ii].Value.ToString(), cbxSeed.Checked);
                             if (dtref.Rows.Count > 0)
                             {
                                 // 山構成
@@ -438,23 +438,23 @@ namespace Elbevel
 
                                 // With the seed option on, only rows with SEED >= 99999 are
                                 // selected and renumbered. ret can then be shorter than dt, and
-                                // the other rows keep their numbers. cbxSheed starts checked and
+                                // the other rows keep their numbers. cbxSeed starts checked and
                                 // is hidden, so this filter applies unless the designer default
                                 // changes.
-                                if (cbxSheed.Checked)
+                                if (cbxSeed.Checked)
                                 {
                                     // 抽選枠のみのソート
                                     sbw.Append("SEED >= 99999 ");
                                 }
 
                                 // rbtnAgeOld sorts BIRTH_YY ascending, i.e. earlier birth year
-                                // first, with T_NO as tie-break. rbtnAgeYang reverses both keys.
+                                // first, with T_NO as tie-break. rbtnAgeYoung reverses both keys.
                                 if (this.rbtnAgeOld.Checked)
                                 {
                                     sbs.Append("BIRTH_YY, ");     // 年上から ---
                                     sbs.Append("T_NO ");    // 年上から ---
                                 }
-                                if (this.rbtnAgeYang.Checked)
+                                if (this.rbtnAgeYoung.Checked)
                                 {
                                     sbs.Append("BIRTH_YY  DESC, ");     // 若いのから ---
                                     sbs.Append("T_NO DESC");    // 若いのから ---
@@ -533,7 +533,7 @@ namespace Elbevel
                     Excel.Workbook objWb = excl.WkbookOpen(strPath);
 
                     // オプション設定（出力パターン・用紙サイズ）
-                    SetPropaty(excl);
+                    SetProperty(excl);
 
                     // Reused from here on as the count of events already written, which places
                     // each event's progress band.
@@ -676,20 +676,20 @@ namespace Elbevel
         ///　スプレッド設定
         /// </summary>
         //--------------------------------------------------------------------------
-        private void SetPropaty(ExcelDao excl)
+        private void SetProperty(ExcelDao excl)
         {
             try
             {
                 // 用紙印刷方向 （縦長右横書きのみ　・　縦長右左向き合う様、　No上下を向き合わせる）
-                if (this.rbtnProtlate.Checked)
+                if (this.rbtnPortrait.Checked)
                 {
                     excl.SetSheetPattern = ExcelDao.SheetPattern.PortRait;
                 }
-                if (this.rbtnProtlateMirror.Checked)
+                if (this.rbtnPortraitMirror.Checked)
                 {
                     excl.SetSheetPattern = ExcelDao.SheetPattern.PortRait_Mirror;
                 }
-                if (this.rbtnProtlateMirrorNo.Checked)
+                if (this.rbtnPortraitMirrorNo.Checked)
                 {
                     excl.SetSheetPattern = ExcelDao.SheetPattern.PortRait_Mirror_Number;
                 }
@@ -728,13 +728,13 @@ namespace Elbevel
             {
                 // The entrant list is shown modally and disposed on return. Manual reordering done
                 // there is not reflected in this grid, which lists events only.
-                using (ELBEVEL_2220 frmElbevel_2210 = new ELBEVEL_2220())
+                using (ELBEVEL_2220 frmElbevel_2220 = new ELBEVEL_2220())
                 {
                     // 大会情報設定
-                    frmElbevel_2210.SetCompeData(this);
+                    frmElbevel_2220.SetCompeData(this);
                     // 試合名
-                    frmElbevel_2210.GameName = GameName;
-                    frmElbevel_2210.ShowDialog();
+                    frmElbevel_2220.GameName = GameName;
+                    frmElbevel_2220.ShowDialog();
                 }
             }
             catch (Exception ex)

@@ -407,7 +407,7 @@ namespace Elbevel
                     if (rbtnB5.Checked) { Gyo++; }
 
                     //出力設定
-                    SetPropaty(excl);
+                    SetProperty(excl);
 
                     //Ｅｘｃｅｌ出力（共通メソッド）
                     exlFlg = excl.MemberList(wbook, dt, pgDlg, Gyo, ModeNo);
@@ -418,7 +418,7 @@ namespace Elbevel
                     // The last two sheets are removed one at a time, starting from the last.
                     // Counting down by one after the first delete points at the sheet that is now
                     // last.
-                    int MxSheets = ((Excel.Workbook)wbook).Sheets.Count;
+                    int MxSheets = wbook.Sheets.Count;
                     excl.MemberListDelTemplate(wbook, MxSheets);
                     MxSheets -= 1;
                     excl.MemberListDelTemplate(wbook, MxSheets);
@@ -518,7 +518,7 @@ namespace Elbevel
         /// <remarks>
         /// 説明：　Excelプロパティー設定処理
         /// </remarks>
-        void SetPropaty(ExcelDao excl)
+        void SetProperty(ExcelDao excl)
         {
             try
             {

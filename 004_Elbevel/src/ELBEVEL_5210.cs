@@ -272,7 +272,7 @@ namespace Elbevel
 				excl.AppOpen();
 
 				//シートの数分繰り返す
-				int sUtyouCount = SelectCount();
+				int iSheetCount = SelectCount();
 
 				//進行状況の表示
 				ProgressDialog progDialog = new ProgressDialog();
@@ -282,7 +282,7 @@ namespace Elbevel
 				progDialog.Minimum = 0;
 				// The maximum is the number of ticked rows, which SelectCount found non-zero
 				// before this method is called.
-				progDialog.Maximum = sUtyouCount;
+				progDialog.Maximum = iSheetCount;
 				progDialog.Value = 0;
 				progDialog.Show(this);
 				try
@@ -293,10 +293,10 @@ namespace Elbevel
 					wkbook = excl.WkbookOpen(filename);
 
 					//用紙サイズ設定
-					SetPropaty(excl);
+					SetProperty(excl);
 
 					//必要分、ページを追加する
-					sUtyouCount = 0;
+					iSheetCount = 0;
 					for (int i = 0; i < dgvBilong.Rows.Count; i++)
 					{
 						if (string.Equals(dgvBilong["col_Select", i].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
@@ -308,8 +308,8 @@ namespace Elbevel
 														 dgvBilong["col_FullName", i].Value.ToString(),
 														 int.Parse(dgvBilong["col_Count", i].Value.ToString()),
 														 cmbTekio.Text);
-							sUtyouCount++;
-							progDialog.Value = sUtyouCount;
+							iSheetCount++;
+							progDialog.Value = iSheetCount;
 							// Cancel is checked only after each sheet is added, so at least the
 							// current organisation's sheet is always built before stopping.
 							if (progDialog.Canceled)
@@ -360,7 +360,7 @@ namespace Elbevel
 		/// <summary>
 		/// 用紙サイズ選択処理
 		/// </summary>
-		private void SetPropaty(ExcelDao excl)
+		private void SetProperty(ExcelDao excl)
 		{
 			try
 			{

@@ -187,7 +187,7 @@ namespace Elbevel
         /// <summary>
         /// 印刷プロパティをEXCELに反映する。
         /// </summary>
-        private void SetPropaty(ExcelDao excl)
+        private void SetProperty(ExcelDao excl)
         {
             try
             {
@@ -244,7 +244,7 @@ namespace Elbevel
                     Excel.Workbook workbook = excl.WkbookOpen(sFileName);
 
                     // シートのプロパティをセット
-                    SetPropaty(excl);
+                    SetProperty(excl);
 
                     // シートセレクト
                     int sht = 1;

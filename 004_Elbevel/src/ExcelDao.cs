@@ -242,13 +242,11 @@ namespace Elbevel
         {
             // Workbooks.Add with a template path makes a new unsaved workbook from the template,
             // so the template file itself is never changed.
-            Excel.Workbook xlWbk = (Excel.Workbook)xlApp.Workbooks.Add(FileName);
-            return xlWbk;
+            return xlApp.Workbooks.Add(FileName);
         }
         public Excel.Workbook WkbookOpen()
         {
-            Excel.Workbook xlWbk = (Excel.Workbook)xlApp.Workbooks.Add(Type.Missing);
-            return xlWbk;
+            return xlApp.Workbooks.Add(Type.Missing);
         }
 
 //----- Excel Sheet操作 -----
@@ -291,16 +289,16 @@ namespace Elbevel
         /// </summary>
         /// <param name="xlWbk">印刷対象Workbook</param>
         /// <param name="SheetName">Sheet名</param>
-        /// <param name="dtMamber">対象会員データ</param>
+        /// <param name="dtMember">対象会員データ</param>
         /// <param name="Yama">組合せデータ</param>
         /// <param name="SeedIdx">シード位置</param>
         /// <param name="pd">プログレスバー</param>
         /// <param name="pgMax">プログレスバー最大値</param>
-        public void SheetAddTournament(Excel.Workbook xlWbk, string SheetName, DataTable dtMamber, int[,] Yama, int[] SeedIdx, ProgressDialog pd, int pgMax)
+        public void SheetAddTournament(Excel.Workbook xlWbk, string SheetName, DataTable dtMember, int[,] Yama, int[] SeedIdx, ProgressDialog pd, int pgMax)
         {
             try
             {
-                int MaberStIdx = 0;
+                int MemberStIdx = 0;
                 int Page = 0;
                 // There are four progress steps per page (sheet, format copy, names, lines). The
                 // quarter of pgMax is split further by the number of pages the round count
@@ -330,7 +328,7 @@ namespace Elbevel
                         break;
                 }
                 // 抽出LIST ソート(4桁)
-                DataRow[] srow = dtMamber.Select("", "SEQ_NO");
+                DataRow[] srow = dtMember.Select("", "SEQ_NO");
 
                 // Yama[0,0] selects the row of Yama that describes this draw. Element 0 of that
                 // row is the page-loop bound, and elements 1..n hold one value per bracket slot: 1
@@ -348,7 +346,7 @@ namespace Elbevel
                         PageMax = Yama[Yama[0, 0], 0];
                     }
                     // PageMen is the number of entrants on this page, the sum of slot values. It
-                    // also sets how far the member rows advance (MaberStIdx) for the next page.
+                    // also sets how far the member rows advance (MemberStIdx) for the next page.
                     for (int j = 1; j <= PageMax; j++)
                         PageMen += Yama[Yama[0, 0], i + j];
                     Page++; // 印刷ページ
@@ -390,16 +388,16 @@ namespace Elbevel
 
                     // The formats must be copied before the names are written, so that pasting
                     // formats does not hit text already in the cells.
-                    TournamentMemBerCellCopy(xlSheet, PageMen);     //Template複写
+                    TournamentMemberCellCopy(xlSheet, PageMen);     //Template複写
                     if (ProgressBar(pd, pgBarCount)) break;
-                    TournamentMemBerCellSet(xlSheet, srow, Page, MaberStIdx, PageMen);  //氏名会員データ記入
+                    TournamentMemberCellSet(xlSheet, srow, Page, MemberStIdx, PageMen);  //氏名会員データ記入
                     if (ProgressBar(pd, pgBarCount)) break;
                     TournamentLineNoSet(xlSheet, Page, i + 1, PageMax, Yama);   //線&番号記入
                     if (ProgressBar(pd, pgBarCount)) break;
                     TournamentPrintSet(xlSheet);                //印刷設定
                     // Names are read from srow in order, so srow must hold at least the total of
                     // all slot values.
-                    MaberStIdx += PageMen;
+                    MemberStIdx += PageMen;
                 }
             }
             catch (Exception er)
@@ -480,7 +478,7 @@ namespace Elbevel
         /// </summary>
         /// <param name="xlSheet">印刷対象sheet</param>
         /// <param name="Cnt">印刷対象会員数</param>
-        private void TournamentMemBerCellCopy(Excel.Worksheet xlSheet, int Cnt)
+        private void TournamentMemberCellCopy(Excel.Worksheet xlSheet, int Cnt)
         
         {
             try
@@ -536,12 +534,12 @@ namespace Elbevel
         /// <param name="PageNo">印刷ページ</param>
         /// <param name="StartNo">抽出データ開始行</param>
         /// <param name="Cnt">印刷対象行</param>
-        private void TournamentMemBerCellSet(Excel.Worksheet xlSheet, DataRow[] dr, int PageNo, int StartNo, int Cnt)
+        private void TournamentMemberCellSet(Excel.Worksheet xlSheet, DataRow[] dr, int PageNo, int StartNo, int Cnt)
         {
             try
             {
                 // Each entrant's SEQ_NO, name and B_NAME go into the band prepared by
-                // TournamentMemBerCellCopy. The leading apostrophe stores "(...)" as text, so
+                // TournamentMemberCellCopy. The leading apostrophe stores "(...)" as text, so
                 // Excel does not parse it as a negative number.
                 int st_row = 4;     // Excel Template No
                 int st_col = 1;     // Excel Template No
@@ -1169,8 +1167,8 @@ namespace Elbevel
         /// <summary>
         /// 印刷設定
         /// </summary>
-        /// <param name="xlSeet">印刷対象Sheet</param>
-        private void TournamentPrintSet(Excel.Worksheet xlSeet)
+        /// <param name="xlSheet">印刷対象Sheet</param>
+        private void TournamentPrintSet(Excel.Worksheet xlSheet)
         {
             try
             {
@@ -1180,13 +1178,13 @@ namespace Elbevel
                     case SheetSize.A4:
                         // Paper and orientation are set on every page sheet. The templates stay as
                         // they are.
-                        xlSeet.PageSetup.PaperSize = Excel.XlPaperSize.xlPaperA4;
+                        xlSheet.PageSetup.PaperSize = Excel.XlPaperSize.xlPaperA4;
                         break;
                     case SheetSize.B5:
-                        xlSeet.PageSetup.PaperSize = Excel.XlPaperSize.xlPaperB5;
+                        xlSheet.PageSetup.PaperSize = Excel.XlPaperSize.xlPaperB5;
                         break;
                     default:
-                        xlSeet.PageSetup.PaperSize = Excel.XlPaperSize.xlPaperA4;
+                        xlSheet.PageSetup.PaperSize = Excel.XlPaperSize.xlPaperA4;
                         break;
                 }
 
@@ -1194,10 +1192,10 @@ namespace Elbevel
                 switch (SheetPtn)
                 {
                     case SheetPattern.Landscape:   // 横印刷用
-                        xlSeet.PageSetup.Orientation = Excel.XlPageOrientation.xlLandscape;
+                        xlSheet.PageSetup.Orientation = Excel.XlPageOrientation.xlLandscape;
                         break;
                     default:
-                        xlSeet.PageSetup.Orientation = Excel.XlPageOrientation.xlPortrait;
+                        xlSheet.PageSetup.Orientation = Excel.XlPageOrientation.xlPortrait;
                         break;
                 }
             }
@@ -1393,7 +1391,7 @@ namespace Elbevel
                 int NsBilong = -1;          // 団体NO
                 int NsSheetNo = Page;
                 int NsPrtSheetNo = 1;
-                int NsCoySheetNo = 0;
+                int NsCopySheetNo = 0;
                 double PrtHeight = 21.75;   // 印刷行の行の高さ
                 if (SheetSiz == SheetSize.B5)
                     PrtHeight = 18.75;              
@@ -1436,10 +1434,10 @@ namespace Elbevel
                         // The copy target moves ahead one place per team, so each new team sheet
                         // is placed before the template sheet. The returned index is used for the
                         // new sheet.
-                        NsCoySheetNo = SheetCopy(xlWbk, NsSheetNo, NsPrtSheetNo); ;   //Sheetを団体数分増やす
+                        NsCopySheetNo = SheetCopy(xlWbk, NsSheetNo, NsPrtSheetNo); ;   //Sheetを団体数分増やす
                         NsPrtSheetNo++;
                         NsSheetNo++;
-                        xlSheet = (Excel.Worksheet)xlWbk.Sheets[NsCoySheetNo];
+                        xlSheet = (Excel.Worksheet)xlWbk.Sheets[NsCopySheetNo];
                         xlSheet.Name = NsSheetName;    // シート名に団体名
                         xlSheet.Cells[1, 1] = NsSheetName;
                         NsRows = 0;

@@ -52,7 +52,7 @@ namespace Elbevel.Tests
                 f.Close();
 
                 // two players with birth years, seen again with their age; one deleted
-                ELBEVEL_3110 m = new ELBEVEL_3110 { BlongCode = code, BlongName = "南高" };
+                ELBEVEL_3110 m = new ELBEVEL_3110 { BilongCode = code, BilongName = "南高" };
                 m.Show();
                 Assert.Contains("南高", m.Text);
                 DataTable dtm = Ui.Get<DataTable>(m, "dtMMember");
@@ -64,7 +64,7 @@ namespace Elbevel.Tests
                 Ui.Click(m, "tsSave_Click");
                 m.Close();
 
-                m = new ELBEVEL_3110 { BlongCode = code, BlongName = "南高" };
+                m = new ELBEVEL_3110 { BilongCode = code, BilongName = "南高" };
                 m.Show();
                 dtm = Ui.Get<DataTable>(m, "dtMMember");
                 Assert.Equal(2, dtm.Rows.Count);
@@ -83,7 +83,7 @@ namespace Elbevel.Tests
                 Assert.Equal("やまだ", new MMember(db).GetSpecificList(code).Rows[0]["KANA"]);
 
                 // a player needs a name
-                m = new ELBEVEL_3110 { BlongCode = code, BlongName = "南高" };
+                m = new ELBEVEL_3110 { BilongCode = code, BilongName = "南高" };
                 m.Show();
                 dtm = Ui.Get<DataTable>(m, "dtMMember");
                 AddRow(dtm, "M_CODE", "");
@@ -131,7 +131,7 @@ namespace Elbevel.Tests
                 dgv.BeginEdit(false);
                 dgv.EditingControl.Text = "西高";
                 dgv.EndEdit();
-                m = new ELBEVEL_3110 { BlongCode = added, BlongName = "西高" };
+                m = new ELBEVEL_3110 { BilongCode = added, BilongName = "西高" };
                 m.Show();
                 dtm = Ui.Get<DataTable>(m, "dtMMember");
                 AddRow(dtm, "M_CODE", "鈴木一郎");

@@ -96,9 +96,9 @@ namespace Elbevel.Tests
         }
 
         [Theory]
-        [InlineData("rbtnProtlate")]
-        [InlineData("rbtnProtlateMirror")]
-        [InlineData("rbtnProtlateMirrorNo")]
+        [InlineData("rbtnPortrait")]
+        [InlineData("rbtnPortraitMirror")]
+        [InlineData("rbtnPortraitMirrorNo")]
         [InlineData("rbtnLandscape")]
         public void ExcelOutputWritesEveryEntrantAndTheBracketLines(string pattern)
         {
