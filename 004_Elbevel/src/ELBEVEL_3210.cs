@@ -449,7 +449,7 @@ namespace Elbevel
                 string fileName;
                 string DirName = "";
                 string iFileName = "";
-                string wkFileName = tbFileName.Text.ToString().Trim();
+                string wkFileName = tbFileName.Text.Trim();
                 if (wkFileName != "")
                 {
                     int idx = wkFileName.LastIndexOf('\\');
@@ -490,7 +490,7 @@ namespace Elbevel
                 //--- タイマーストップ ---
                 timer1.Enabled = false;
                 //--- Excelデータファイル読込 ---
-                DataRead(tbFileName.Text.ToString());
+                DataRead(tbFileName.Text);
 
             }
             catch (Exception Ex)

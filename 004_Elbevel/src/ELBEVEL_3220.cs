@@ -32,7 +32,7 @@ namespace Elbevel
         {
             try
             {
-                Text = Text + CompeName + " - " + (string)Tag;
+                Text = Text + CompeName + " - " + Tag;
 
                 CreateCommonInstance();
 
@@ -62,7 +62,7 @@ namespace Elbevel
                 {
                     // Choosing Cancel in the confirmation keeps the form open.
                     if (utyMess.ShowMessage(105, "内容が変更されています。" + "\n"
-                                                    + (string)Tag) == DialogResult.Cancel)
+                                                    + Tag) == DialogResult.Cancel)
                         e.Cancel = true;
                 }
             }

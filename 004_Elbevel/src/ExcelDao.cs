@@ -192,11 +192,9 @@ namespace Elbevel
                 OleDbDataAdapter oleAdpt = new OleDbDataAdapter(
                     "SELECT * FROM [" + strSheetName.Replace("]", "") + "$]", oleConn);
                 DataSet ds = new DataSet();
-                StringBuilder sb = new StringBuilder();
                 oleConn.Open();
                 oleAdpt.Fill(ds, "Excel Data");
-                DataView dv = ds.Tables[0].DefaultView;
-                return dv;
+                return ds.Tables[0].DefaultView;
             }
             catch (Exception er)
             {
@@ -363,19 +361,19 @@ namespace Elbevel
                     {
                         if (Page <= 16)
                         {
-                            strPagePoi = "（" + Char.ConvertFromUtf32(0xFF21 + Page - 1).ToString() + "）";
+                            strPagePoi = "（" + Char.ConvertFromUtf32(0xFF21 + Page - 1) + "）";
                         }
                         else if (Page <= 32)
                         {
-                            strPagePoi = "（Ａ" + Char.ConvertFromUtf32(0xFF21 + Page - 16 - 1).ToString() + "）";
+                            strPagePoi = "（Ａ" + Char.ConvertFromUtf32(0xFF21 + Page - 16 - 1) + "）";
                         }
                         else if (Page <= 48)
                         {
-                            strPagePoi = "（Ｂ" + Char.ConvertFromUtf32(0xFF21 + Page - 32 - 1).ToString() + "）";
+                            strPagePoi = "（Ｂ" + Char.ConvertFromUtf32(0xFF21 + Page - 32 - 1) + "）";
                         }
                         else if (Page <= 64)
                         {
-                            strPagePoi = "（Ｃ" + Char.ConvertFromUtf32(0xFF21 + Page - 48 - 1).ToString() + "）";
+                            strPagePoi = "（Ｃ" + Char.ConvertFromUtf32(0xFF21 + Page - 48 - 1) + "）";
                         }
                     }
                     // Excel rejects duplicate or invalid sheet names with an exception, so
