@@ -35,16 +35,16 @@ namespace CustomControl
 		{
 			this.SuspendLayout();
 			//
-			// NumberText
+			// NumberTextBox
 			//
-			this.Enter += new EventHandler(NumberText_Enter);
-			this.Leave += new EventHandler(NumberText_Leave);
-			this.TextChanged += new EventHandler(NumberText_TextChanged);
+			this.Enter += new EventHandler(NumberTextBox_Enter);
+			this.Leave += new EventHandler(NumberTextBox_Leave);
+			this.TextChanged += new EventHandler(NumberTextBox_TextChanged);
 			this.ResumeLayout(false);
 		}
 		#endregion
 
-		private void NumberText_TextChanged(object sender, EventArgs e)
+		private void NumberTextBox_TextChanged(object sender, EventArgs e)
 		{
 			int selPoint = SelectionStart;
 			try
@@ -260,7 +260,7 @@ namespace CustomControl
 			}
 		}
 
-		private void NumberText_Enter(object sender, EventArgs e)
+		private void NumberTextBox_Enter(object sender, EventArgs e)
 		{
 			try
 			{
@@ -274,7 +274,7 @@ namespace CustomControl
 			}
 		}
 
-		private void NumberText_Leave(object sender, EventArgs e)
+		private void NumberTextBox_Leave(object sender, EventArgs e)
 		{
 			try
 			{
